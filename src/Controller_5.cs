@@ -645,7 +645,7 @@ public class Controller_5 : MonoBehaviour
 					samaan.transform.GetChild (0).gameObject.SetActive (false);
 					samaan.transform.GetChild (1).gameObject.SetActive (false);
 					samaan.transform.GetChild (4).gameObject.SetActive (false);
-					stuck = sand;
+					stuck = putter;
 					sotti = false;
 				}
 				if (GUI.Button (new Rect (10, 900, 744, 222), string.Empty, sand_btn)) {
@@ -654,7 +654,7 @@ public class Controller_5 : MonoBehaviour
 					samaan.transform.GetChild (0).gameObject.SetActive (false);
 					samaan.transform.GetChild (1).gameObject.SetActive (false);
 					samaan.transform.GetChild (3).gameObject.SetActive (false);
-					stuck = putter;
+					stuck = sand;
 					sotti = false;
 				}
 				if (Global.sotti == 1)
