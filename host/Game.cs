@@ -44,7 +44,7 @@ public class Game
 	{
 		string[] words = line.Split('#')[0].Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return !Engine.quit;
-		float[] n = words.Skip(1).Where(w => w != "Escape").Select(w => float.Parse(w, CultureInfo.InvariantCulture)).ToArray();
+		float[] n = words.Skip(1).Select(w => float.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : float.NaN).ToArray();
 		switch (words[0])
 		{
 			case "wait":
