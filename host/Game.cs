@@ -44,27 +44,28 @@ public class Game
 	{
 		string[] words = line.Split('#')[0].Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return !Engine.quit;
-		float[] n = words.Skip(1).Select(w => float.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : float.NaN).ToArray();
+		float N(int i) => float.Parse(words[i + 1], CultureInfo.InvariantCulture);
+		Vector2 Point(int i) => new Vector2(N(i), N(i + 1));
 		switch (words[0])
 		{
 			case "wait":
-				Frames(Ticks(n[0]), null, default);
+				Frames(Ticks(N(0)), null, default);
 				break;
 			case "tap":
-				Frame(TouchPhase.Began, new Vector2(n[0], n[1]));
-				Frame(TouchPhase.Ended, new Vector2(n[0], n[1]));
+				Frame(TouchPhase.Began, Point(0));
+				Frame(TouchPhase.Ended, Point(0));
 				break;
 			case "hold":
-				Frame(TouchPhase.Began, new Vector2(n[0], n[1]));
-				Frames(Ticks(n[2]) - 1, TouchPhase.Stationary, new Vector2(n[0], n[1]));
-				Frame(TouchPhase.Ended, new Vector2(n[0], n[1]));
+				Frame(TouchPhase.Began, Point(0));
+				Frames(Ticks(N(2)) - 1, TouchPhase.Stationary, Point(0));
+				Frame(TouchPhase.Ended, Point(0));
 				break;
 			case "drag":
-				Frame(TouchPhase.Began, new Vector2(n[0], n[1]));
-				int steps = Ticks(n[4]);
+				Frame(TouchPhase.Began, Point(0));
+				int steps = Ticks(N(4));
 				for (int k = 1; k <= steps && !Engine.quit; k++)
-					Frame(TouchPhase.Moved, new Vector2(n[0] + (n[2] - n[0]) * k / steps, n[1] + (n[3] - n[1]) * k / steps));
-				Frame(TouchPhase.Ended, new Vector2(n[2], n[3]));
+					Frame(TouchPhase.Moved, new Vector2(N(0) + (N(2) - N(0)) * k / steps, N(1) + (N(3) - N(1)) * k / steps));
+				Frame(TouchPhase.Ended, Point(2));
 				break;
 			case "key" when words.Length == 2 && words[1] == "Escape":
 				Frame(null, default, true);

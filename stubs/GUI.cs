@@ -13,8 +13,8 @@ namespace UnityEngine
 
 	public class Texture : Object
 	{
-		public int width { get; set; } = 256;
-		public int height { get; set; } = 256;
+		public int width { get; } = 256;
+		public int height { get; } = 256;
 	}
 
 	public class GUIStyle

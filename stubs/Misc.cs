@@ -16,13 +16,12 @@ namespace UnityEngine
 
 		public static float timeScale { get; set; } = 1;
 		public static float deltaTime => 0.02f * timeScale;
-		public static float time => (float)now;
 
 		internal static void Reset() { now = 0; timeScale = 1; }
 		internal static void Advance() => now += 0.02 * timeScale;
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Stationary, Ended }
 
 	public enum KeyCode { Escape }
 
@@ -131,19 +130,10 @@ namespace UnityEngine
 	{
 		public bool loop { get; set; }
 		public AudioClip clip { get; set; }
-		public bool isPlaying { get; private set; }
 
-		public void Play()
-		{
-			isPlaying = true;
-			Engine.Print($"{name}: play {clip?.name}{(loop ? " (loop)" : "")}");
-		}
+		public void Play() => Engine.Print($"{name}: play {clip?.name}{(loop ? " (loop)" : "")}");
 
-		public void Stop()
-		{
-			isPlaying = false;
-			Engine.Print($"{name}: stop {clip?.name}");
-		}
+		public void Stop() => Engine.Print($"{name}: stop {clip?.name}");
 
 		public void PlayOneShot(AudioClip oneShot) => Engine.Print($"{name}: play once {oneShot?.name}");
 	}

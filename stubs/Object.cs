@@ -180,7 +180,6 @@ namespace UnityEngine
 		}
 
 		public Transform GetChild(int index) => children[index];
-		public int childCount => children.Count;
 
 		public Vector3 position
 		{
