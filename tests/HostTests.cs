@@ -8,7 +8,7 @@ public class HostTests
 	public void PrintsEachLineWithItsTimeAndALineRepeatedFrameAfterFrameOnceWithACount()
 	{
 		var output = new StringWriter();
-		new Play();
+		new Play(); // fresh statics and store for the launch below
 		new Game(output).RunAll(new StringReader("wait 5.1 # the splash\ntap 200 910\nwait 1\nkey Escape\nscreen\n"));
 		string[] lines = output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries);
 		Assert.Equal("0.00 Loaded scene main_menu", lines[0]);

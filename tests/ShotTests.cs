@@ -8,8 +8,6 @@ public class ShotTests
 {
 	const string Hit = "650 1090", ClubButton = "tap 100 850", PauseButton = "tap 740 200";
 
-	static float Yaw(Transform t) => t.eulerAngles.y;
-
 	[Fact]
 	public void HudShowsRoundStrokesParAndYardsWithAHintWhenTheCupIsOffToOneSide()
 	{
@@ -33,7 +31,7 @@ public class ShotTests
 		Play play = Play.Tournament();
 		Vector3 ball = Play.Ball.transform.position;
 		play.Do("drag 300 600 400 600 1");
-		Assert.Equal(180 + 12.75f, Yaw(Play.Rig), 1);
+		Assert.Equal(180 + 12.75f, Play.Rig.eulerAngles.y, 1);
 		Assert.Equal(29, Vector3.Distance(Play.Rig.position, ball + new Vector3(0, 6, 0)), 2);
 		Assert.True(play.Shows("texture khabay"));
 
