@@ -11,7 +11,7 @@ public class MenuTests
 	[Fact]
 	public void FirstLaunchShowsTheSplashForFiveSecondsThenThePlayPanelWithMusic()
 	{
-		Play play = new Play().Do("wait 4.9");
+		Play play = new Play().Do("wait 2", "key Escape", "wait 2.9");
 		Assert.True(play.Shows("texture splash"));
 		Assert.False(play.Printed("Main Camera: play bg_music (loop)"));
 		play.Do("wait 0.2");
