@@ -149,13 +149,12 @@ namespace UnityEngine
 			Engine.invokes.Add(new Engine.Invoke { owner = this, method = methodName, next = Time.now + delay, rate = rate });
 
 		/// <summary>Calls the named method if this script has one; a returned IEnumerator runs as a coroutine.</summary>
-		internal bool Call(string methodName, object arg = null)
+		internal void Call(string methodName, object arg = null)
 		{
 			var method = Engine.FindMethod(GetType(), methodName);
-			if (method == null) return false;
+			if (method == null) return;
 			object result = method.Invoke(this, method.GetParameters().Length == 0 ? null : new[] { arg });
 			if (result is IEnumerator routine) StartCoroutine(routine);
-			return true;
 		}
 	}
 

@@ -9,6 +9,17 @@ public class RoundTests
 
 	static bool Strokes(Play play, int count) => play.Shows($"label labelStyle \"{count}\" (730, 60");
 
+	static void NoticeAfterFourSecondsThenATapPlaysANewBallFromTheTee(Play play, string notice)
+	{
+		play.Do("wait 3.9");
+		Assert.False(play.Shows(notice));
+		play.Do("wait 0.2");
+		Assert.True(play.Shows(notice + " (50, 390"));
+		play.Do(Anywhere);
+		Assert.Equal(Tee, Play.Ball.transform.position);
+		Assert.True(Strokes(play, 1));
+	}
+
 	[Fact]
 	public void BallInTheWaterSplashesAndANewBallIsPlayedFromTheLastSpot()
 	{
@@ -16,24 +27,15 @@ public class RoundTests
 		play.Until(() => play.Printed("Debug.Log Paani Oye")).Do("wait 0.02");
 		Assert.False(Play.Ball);
 		Assert.True(GameObject.Find("fwara(Clone)"));
-		play.Do("wait 3.9");
-		Assert.False(play.Shows("texture water_bank"));
-		play.Do("wait 0.2");
-		Assert.True(play.Shows("texture water_bank (50, 390"));
-		play.Do(Anywhere);
-		Assert.Equal(Tee, Play.Ball.transform.position);
-		Assert.True(Strokes(play, 1));
+		NoticeAfterFourSecondsThenATapPlaysANewBallFromTheTee(play, "texture water_bank");
 	}
 
 	[Fact]
 	public void BallThatHitsTheWallIsOutOfBoundsAndPlayedAgain()
 	{
 		Play play = Play.Tournament().Do($"hold {Hit} 0.84");
-		play.Until(() => !Play.Ball).Do("wait 4.1");
-		Assert.True(play.Shows("texture oob (50, 390"));
-		play.Do(Anywhere);
-		Assert.Equal(Tee, Play.Ball.transform.position);
-		Assert.True(Strokes(play, 1));
+		play.Until(() => !Play.Ball);
+		NoticeAfterFourSecondsThenATapPlaysANewBallFromTheTee(play, "texture oob");
 	}
 
 	[Fact]
