@@ -47,6 +47,7 @@ public class Controller : MonoBehaviour {
 	public static bool bunker =false;
 	
 	bool wf=false;
+	bool ad_shown=false;
 	bool hp_set=false;
 	bool scr=false;
 	bool pani_bank=false;
@@ -241,6 +242,7 @@ public class Controller : MonoBehaviour {
 			golf_ball.hole = false;
 			popo = shots-4;
 			wf = true;
+			ad_shown = false;
 			
 			if(PlayerPrefs.GetInt("sound")==0)
 			 audio.PlayOneShot(holes);
@@ -692,7 +694,7 @@ public void OnGUI ()
 					w_variable = Mathf.Lerp(0,560,aam);
 					h_variable = Mathf.Lerp(0,100,aam);
 					Debug.Log("jeetny py adlagya hy ye wala ");
-					StartCoroutine(ShowAdWhenReady());
+					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), m3);
 				 }
 			 	else if(popo==-2)
@@ -701,9 +703,9 @@ public void OnGUI ()
 					w_variable = Mathf.Lerp(0,310,aam);
 					h_variable = Mathf.Lerp(0,100,aam);
 					Debug.Log("jeetny py adlagya hy ye wala ");
-					StartCoroutine(ShowAdWhenReady());
-					GameObject.Find("admob").SendMessage("ShowInterstitial");
-					GameObject.Find("admob").SendMessage("RequestInterstitial");
+					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
+					if(!ad_shown) GameObject.Find("admob").SendMessage("ShowInterstitial");
+					if(!ad_shown) GameObject.Find("admob").SendMessage("RequestInterstitial");
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), m2);
 				}
 				else if(popo==-1)
@@ -712,7 +714,7 @@ public void OnGUI ()
 					w_variable = Mathf.Lerp(0,310,aam);
 					h_variable = Mathf.Lerp(0,100,aam);
 					Debug.Log("jeetny py adlagya hy ye wala ");
-					StartCoroutine(ShowAdWhenReady());
+					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), m1);
 				}
 				else if(popo==0)
@@ -721,7 +723,7 @@ public void OnGUI ()
 					w_variable = Mathf.Lerp(0,220,aam);
 					h_variable = Mathf.Lerp(0,100,aam);
 					Debug.Log("jeetny py adlagya hy ye wala ");
-					StartCoroutine(ShowAdWhenReady());
+					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), ze);
 				}
 				else if(popo==1)
@@ -730,7 +732,7 @@ public void OnGUI ()
 					w_variable = Mathf.Lerp(0,240,aam);
 					h_variable = Mathf.Lerp(0,100,aam);
 					Debug.Log("jeetny py adlagya hy ye wala ");
-					StartCoroutine(ShowAdWhenReady());
+					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p1);
 				}
 				else if(popo==2)
@@ -739,7 +741,7 @@ public void OnGUI ()
 					w_variable = Mathf.Lerp(0,660,aam);
 					h_variable = Mathf.Lerp(0,100,aam);
 					Debug.Log("jeetny py adlagya hy ye wala ");
-					StartCoroutine(ShowAdWhenReady());
+					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p2);
 				}
 				else if(popo==3)
@@ -748,7 +750,7 @@ public void OnGUI ()
 					w_variable = Mathf.Lerp(0,600,aam);
 					h_variable = Mathf.Lerp(0,100,aam);
 					Debug.Log("jeetny py adlagya hy ye wala ");
-					StartCoroutine(ShowAdWhenReady());
+					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p3);
 				}
 				else if(popo==4)
@@ -757,7 +759,7 @@ public void OnGUI ()
 					w_variable = Mathf.Lerp(0,112,aam);
 					h_variable = Mathf.Lerp(0,100,aam);
 					Debug.Log("jeetny py adlagya hy ye wala ");
-					StartCoroutine(ShowAdWhenReady());
+					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p4);
 				}
 				else if(popo==5)
@@ -766,7 +768,7 @@ public void OnGUI ()
 					w_variable = Mathf.Lerp(0,112,aam);
 					h_variable = Mathf.Lerp(0,100,aam);
 					Debug.Log("jeetny py adlagya hy ye wala ");
-					StartCoroutine(ShowAdWhenReady());
+					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p5);
 				}
 				else if(popo==6)
@@ -775,7 +777,7 @@ public void OnGUI ()
 					w_variable = Mathf.Lerp(0,112,aam);
 					h_variable = Mathf.Lerp(0,100,aam);
 					Debug.Log("jeetny py adlagya hy ye wala ");
-					StartCoroutine(ShowAdWhenReady());
+					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p6);
 				}
 				else if(popo==7)
@@ -784,9 +786,10 @@ public void OnGUI ()
 					w_variable = Mathf.Lerp(0,112,aam);
 					h_variable = Mathf.Lerp(0,100,aam);
 					Debug.Log("jeetny py adlagya hy ye wala ");
-					StartCoroutine(ShowAdWhenReady());
+					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p7);
 				}
+				ad_shown = true;
 			 	
 			 	
 			 	  

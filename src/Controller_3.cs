@@ -59,6 +59,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
     public static bool bunker;
 
     private bool wf;
+    private bool ad_shown;
 
     private bool hp_set;
 
@@ -336,6 +337,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
             golf_ball.hole = false;
             popo = shots - 3;
             wf = true;
+            ad_shown = false;
             if (UnityEngine.PlayerPrefs.GetInt("sound") == 0)
             {
                 audio.PlayOneShot(holes);
@@ -348,6 +350,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
         {
             paani = false;
             pani_bank = true;
+            ad_shown = false;
             UnityEngine.Object.Destroy(ball);
         }
         if (deewar)
@@ -549,7 +552,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
             UnityEngine.Advertisements.Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", false);
         }
         while (!UnityEngine.Advertisements.Advertisement.isInitialized || !UnityEngine.Advertisements.Advertisement.IsReady())
-            yield return new UnityEngine.WaitForSeconds(0.5f);
+            yield return null;
         UnityEngine.Advertisements.Advertisement.Show();
     }
 
@@ -845,7 +848,10 @@ public class Controller_3 : UnityEngine.MonoBehaviour
             {
                 if (popo == -3)
                 {
-                    StartCoroutine(ShowAdWhenReady());
+                    if (!ad_shown)
+                    {
+                        StartCoroutine(ShowAdWhenReady());
+                    }
                     aam += UnityEngine.Time.deltaTime / 2;
                     w_variable = UnityEngine.Mathf.Lerp(0, 560, aam);
                     h_variable = UnityEngine.Mathf.Lerp(0, 100, aam);
@@ -855,7 +861,10 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 {
                     if (popo == -2)
                     {
-                        StartCoroutine(ShowAdWhenReady());
+                        if (!ad_shown)
+                        {
+                            StartCoroutine(ShowAdWhenReady());
+                        }
                         aam += UnityEngine.Time.deltaTime / 2;
                         w_variable = UnityEngine.Mathf.Lerp(0, 310, aam);
                         h_variable = UnityEngine.Mathf.Lerp(0, 100, aam);
@@ -865,7 +874,10 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                     {
                         if (popo == -1)
                         {
-                            StartCoroutine(ShowAdWhenReady());
+                            if (!ad_shown)
+                            {
+                                StartCoroutine(ShowAdWhenReady());
+                            }
                             aam += UnityEngine.Time.deltaTime / 2;
                             w_variable = UnityEngine.Mathf.Lerp(0, 310, aam);
                             h_variable = UnityEngine.Mathf.Lerp(0, 100, aam);
@@ -875,7 +887,10 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                         {
                             if (popo == 0)
                             {
-                                StartCoroutine(ShowAdWhenReady());
+                                if (!ad_shown)
+                                {
+                                    StartCoroutine(ShowAdWhenReady());
+                                }
                                 aam += UnityEngine.Time.deltaTime / 2;
                                 w_variable = UnityEngine.Mathf.Lerp(0, 220, aam);
                                 h_variable = UnityEngine.Mathf.Lerp(0, 100, aam);
@@ -885,7 +900,10 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                             {
                                 if (popo == 1)
                                 {
-                                    StartCoroutine(ShowAdWhenReady());
+                                    if (!ad_shown)
+                                    {
+                                        StartCoroutine(ShowAdWhenReady());
+                                    }
                                     aam += UnityEngine.Time.deltaTime / 2;
                                     w_variable = UnityEngine.Mathf.Lerp(0, 240, aam);
                                     h_variable = UnityEngine.Mathf.Lerp(0, 100, aam);
@@ -895,7 +913,10 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                                 {
                                     if (popo == 2)
                                     {
-                                        StartCoroutine(ShowAdWhenReady());
+                                        if (!ad_shown)
+                                        {
+                                            StartCoroutine(ShowAdWhenReady());
+                                        }
                                         aam += UnityEngine.Time.deltaTime / 2;
                                         w_variable = UnityEngine.Mathf.Lerp(0, 660, aam);
                                         h_variable = UnityEngine.Mathf.Lerp(0, 100, aam);
@@ -905,7 +926,10 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                                     {
                                         if (popo == 3)
                                         {
-                                            StartCoroutine(ShowAdWhenReady());
+                                            if (!ad_shown)
+                                            {
+                                                StartCoroutine(ShowAdWhenReady());
+                                            }
                                             aam += UnityEngine.Time.deltaTime / 2;
                                             w_variable = UnityEngine.Mathf.Lerp(0, 600, aam);
                                             h_variable = UnityEngine.Mathf.Lerp(0, 100, aam);
@@ -915,7 +939,10 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                                         {
                                             if (popo == 4)
                                             {
-                                                StartCoroutine(ShowAdWhenReady());
+                                                if (!ad_shown)
+                                                {
+                                                    StartCoroutine(ShowAdWhenReady());
+                                                }
                                                 aam += UnityEngine.Time.deltaTime / 2;
                                                 w_variable = UnityEngine.Mathf.Lerp(0, 112, aam);
                                                 h_variable = UnityEngine.Mathf.Lerp(0, 100, aam);
@@ -925,7 +952,10 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                                             {
                                                 if (popo == 5)
                                                 {
-                                                    StartCoroutine(ShowAdWhenReady());
+                                                    if (!ad_shown)
+                                                    {
+                                                        StartCoroutine(ShowAdWhenReady());
+                                                    }
                                                     aam += UnityEngine.Time.deltaTime / 2;
                                                     w_variable = UnityEngine.Mathf.Lerp(0, 112, aam);
                                                     h_variable = UnityEngine.Mathf.Lerp(0, 100, aam);
@@ -935,7 +965,10 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                                                 {
                                                     if (popo == 6)
                                                     {
-                                                        StartCoroutine(ShowAdWhenReady());
+                                                        if (!ad_shown)
+                                                        {
+                                                            StartCoroutine(ShowAdWhenReady());
+                                                        }
                                                         aam += UnityEngine.Time.deltaTime / 2;
                                                         w_variable = UnityEngine.Mathf.Lerp(0, 112, aam);
                                                         h_variable = UnityEngine.Mathf.Lerp(0, 100, aam);
@@ -945,7 +978,10 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                                                     {
                                                         if (popo == 7)
                                                         {
-                                                            StartCoroutine(ShowAdWhenReady());
+                                                            if (!ad_shown)
+                                                            {
+                                                                StartCoroutine(ShowAdWhenReady());
+                                                            }
                                                             aam += UnityEngine.Time.deltaTime / 2;
                                                             w_variable = UnityEngine.Mathf.Lerp(0, 112, aam);
                                                             h_variable = UnityEngine.Mathf.Lerp(0, 100, aam);
@@ -961,6 +997,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                         }
                     }
                 }
+                ad_shown = true;
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, 800, 1280), string.Empty, scoreStyle))
                 {
                     StartCoroutine(ShowAdWhenReady());
@@ -971,14 +1008,20 @@ public class Controller_3 : UnityEngine.MonoBehaviour
             }
             if (pani_bank)
             {
-                StartCoroutine(ShowAdWhenReady());
+                if (!ad_shown)
+                {
+                    StartCoroutine(ShowAdWhenReady());
+                }
                 if (!(atime <= 0))
                 {
                     atime -= UnityEngine.Time.deltaTime / 2;
                 }
                 else
                 {
-                    StartCoroutine(ShowAdWhenReady());
+                    if (!ad_shown)
+                    {
+                        StartCoroutine(ShowAdWhenReady());
+                    }
                     UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(50, 390, 700, 500), water_bank);
                     if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, 800, 1280), string.Empty, scoreStyle))
                     {
@@ -988,6 +1031,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                         regenwow();
                     }
                 }
+                ad_shown = true;
             }
             if (deewar_bank)
             {

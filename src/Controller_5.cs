@@ -37,6 +37,7 @@ public class Controller_5 : MonoBehaviour
 	[System.NonSerialized]
 	public static bool bunker;
 	private bool wf;
+	private bool ad_shown;
 	private bool hp_set;
 	private bool scr;
 	private bool pani_bank;
@@ -240,6 +241,7 @@ public class Controller_5 : MonoBehaviour
 			golf_ball.hole = false;
 			popo = shots - 5;
 			wf = true;
+			ad_shown = false;
 
 			if(PlayerPrefs.GetInt("sound") == 0)
 				audio.PlayOneShot(holes);
@@ -332,7 +334,7 @@ public class Controller_5 : MonoBehaviour
 		}
 		
 		while(!Advertisement.isInitialized || !Advertisement.IsReady())
-			yield return new WaitForSeconds(0.5f);
+			yield return null;
 		
 		Advertisement.Show();
 	}
@@ -673,19 +675,22 @@ public class Controller_5 : MonoBehaviour
 					w_variable = Mathf.Lerp (0, 560, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), m3);
-					StartCoroutine (ShowAdWhenReady ());
+					if (!ad_shown)
+						StartCoroutine (ShowAdWhenReady ());
 				} else if (popo == -2) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 310, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), m2);
-					StartCoroutine (ShowAdWhenReady ());
+					if (!ad_shown)
+						StartCoroutine (ShowAdWhenReady ());
 				} else if (popo == -1) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 310, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), m1);
-					StartCoroutine (ShowAdWhenReady ());
+					if (!ad_shown)
+						StartCoroutine (ShowAdWhenReady ());
 				} 
 				
 				// Zero
@@ -695,7 +700,8 @@ public class Controller_5 : MonoBehaviour
 					w_variable = Mathf.Lerp (0, 220, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), ze);
-					StartCoroutine (ShowAdWhenReady ());
+					if (!ad_shown)
+						StartCoroutine (ShowAdWhenReady ());
 				}
 				
 				// Popo starts
@@ -705,44 +711,52 @@ public class Controller_5 : MonoBehaviour
 					w_variable = Mathf.Lerp (0, 240, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p1);
-					StartCoroutine (ShowAdWhenReady ());
+					if (!ad_shown)
+						StartCoroutine (ShowAdWhenReady ());
 				} else if (popo == 2) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 660, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p2);
-					StartCoroutine (ShowAdWhenReady ());
+					if (!ad_shown)
+						StartCoroutine (ShowAdWhenReady ());
 				} else if (popo == 3) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 600, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p3);
-					StartCoroutine (ShowAdWhenReady ());
+					if (!ad_shown)
+						StartCoroutine (ShowAdWhenReady ());
 				} else if (popo == 4) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 112, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p4);
-					StartCoroutine (ShowAdWhenReady ());
+					if (!ad_shown)
+						StartCoroutine (ShowAdWhenReady ());
 				} else if (popo == 5) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 112, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p5);
-					StartCoroutine (ShowAdWhenReady ());
+					if (!ad_shown)
+						StartCoroutine (ShowAdWhenReady ());
 				} else if (popo == 6) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 112, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p6);
-					StartCoroutine (ShowAdWhenReady ());
+					if (!ad_shown)
+						StartCoroutine (ShowAdWhenReady ());
 				} else if (popo == 7) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 112, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p7);
-					StartCoroutine (ShowAdWhenReady ());
+					if (!ad_shown)
+						StartCoroutine (ShowAdWhenReady ());
 				}
+				ad_shown = true;
 				
 				if (GUI.Button (new Rect (0, 0, 800, 1280), string.Empty, scoreStyle)) {
 					aam = 0;

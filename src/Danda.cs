@@ -44,6 +44,7 @@ public class Danda : MonoBehaviour
 			Controller.shot=false;
 			Controller_3.shot=false;
 			Controller_5.shot=false;
+			stap=true;
 			
 			if (!Controller.srait && !Controller_3.srait && !Controller_5.srait )
 			{
@@ -86,8 +87,6 @@ public class Danda : MonoBehaviour
 				SmoothFollow.target=ball.transform;
 				
 			}
-			
-			stap=true;
 		}
 	}
 

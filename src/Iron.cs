@@ -38,6 +38,7 @@ public class Iron : MonoBehaviour
 			Controller.shot=false;
 			Controller_3.shot=false;
 			Controller_5.shot=false;
+			stap=true;
 			
 			if (!Controller.srait && !Controller_3.srait && !Controller_5.srait )
 			{
@@ -82,8 +83,6 @@ public class Iron : MonoBehaviour
 				SmoothFollow.target=ball.transform;
 				
 			}
-			
-			stap=true;
 		}
 	}
 }

@@ -56,6 +56,7 @@ private bool kala;
 private bool scr1;
 private bool scr2;
 private bool loding;
+private bool ad_shown;
 
 public AudioClip bg_music;
 
@@ -163,9 +164,12 @@ IEnumerator ShowAdWhenReady()
 	}
 	else if (ishelp)
 	{
+		if (!ad_shown)
 		GameObject.Find("admob").SendMessage("ShowInterstitial");
 				
+		if (!ad_shown)
 		GameObject.Find("admob").SendMessage("RequestInterstitial");
+		ad_shown=true;
 		GUI.DrawTexture(new Rect (0, 0, native_width, native_height), bg);
 		GUI.DrawTexture(new Rect (0, 0, native_width, native_height), help_bg);
 		// GUI.Button returns true only on the event that completes the click, although OnGUI runs
@@ -251,6 +255,7 @@ IEnumerator ShowAdWhenReady()
 			issplash = false;
 			isplay=false;
 			ishelp=true;
+			ad_shown=false;
 			isquit=false;
 		}
 

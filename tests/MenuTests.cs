@@ -57,14 +57,15 @@ public class MenuTests
 	{
 		Play play = new Play().Do("wait 5.1");
 		play.Game.Lines.Clear();
-		play.Do(HelpButton);
+		play.Do(HelpButton, "wait 1");
 		Assert.True(play.Shows("texture help_bg"));
-		Assert.Equal(new[] { "AdMob: interstitial shown", "AdMob: interstitial requested" }, play.Game.Lines.Skip(1).Take(2));
+		Assert.Equal(new[] { "Main Camera: play once click_sound", "AdMob: interstitial shown", "AdMob: interstitial requested" }, play.Game.Lines);
 
 		play.Do("tap 350 1120");
 		Assert.True(play.Shows("button btn_play"));
 		play.Do(HelpButton, "key Escape");
 		Assert.True(play.Shows("button btn_play"));
+		Assert.Equal(2, play.Game.Lines.Count(l => l == "AdMob: interstitial shown"));
 	}
 
 	[Fact]

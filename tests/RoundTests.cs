@@ -28,6 +28,12 @@ public class RoundTests
 		Assert.False(Play.Ball);
 		Assert.True(GameObject.Find("fwara(Clone)"));
 		NoticeAfterFourSecondsThenATapPlaysANewBallFromTheTee(play, "texture water_bank");
+
+		play = Play.Round(3, "Park 3").Do("drag 449 600 351 600 1");
+		play.Game.Lines.Clear();
+		play.Do($"hold {Hit} 0.5").Until(() => play.Printed("Debug.Log Paani Oye")).Do("wait 4.2");
+		Assert.True(play.Shows("texture water_bank"));
+		Assert.Single(play.Game.Lines, "Unity Ads: ad shown");
 	}
 
 	[Fact]
@@ -77,6 +83,23 @@ public class RoundTests
 		Assert.True(play.Shows("label labelStyle \"2\" (170, 60"));
 	}
 
+	[Theory]
+	[InlineData(1, "Real Golf-01", 0.32f, "texture m2")]
+	[InlineData(3, "Park 3", 0, "texture m2")]
+	[InlineData(5, "Park 2", 0.44f, "texture m3")]
+	public void ScoreMessageShowsEachOfItsAdsOnceWhileItStaysUp(int round, string scene, float second, string message)
+	{
+		Play play = Play.Round(round, scene);
+		play.Game.Lines.Clear();
+		if (second != 0) play.Do($"hold {Hit} 0.2").Until(() => play.Shows("label labelStyle \"1\" (7"), 40).Do($"hold {Hit} {second}");
+		else play.Do($"hold {Hit} 0.82");
+		play.Until(() => play.Printed("Main Camera: play once holes")).Do("wait 2");
+		Assert.True(play.Shows(message));
+		var ads = play.Game.Lines.Where(l => l.StartsWith("Unity Ads") || l.StartsWith("AdMob")).ToList();
+		Assert.Contains("Unity Ads: ad shown", ads);
+		Assert.Equal(ads.Distinct(), ads);
+	}
+
 	[Fact]
 	public void TenthStrokeEndsTheRoundUnholed()
 	{
@@ -91,20 +114,22 @@ public class RoundTests
 	[Fact]
 	public void TournamentPlaysTenRoundsAcrossTheScenesThenCongratulates()
 	{
-		// Each round is holed from the tee: an aim, a loft and a hold that carry the ball into the cup.
-		var rounds = new (string scene, float aim, string loft, float hold)[]
+		// Each round is holed with an aim, a loft and a hold that carry the ball into the cup: from the tee,
+		// but for round 7, whose cup lies past a drive's reach and takes a first stroke.
+		var rounds = new (string scene, float aim, string loft, float first, float hold)[]
 		{
-			("Real Golf-01", 0, null, 0.56f), ("Real Golf-01", 131.7f, "1000", 0.6f), ("Park 3", 0, null, 0.82f),
-			("Park 3", 36.2f, null, 0.44f), ("Park 2", 0, null, 0.68f), ("Park 2", -304.6f, null, 0.88f),
-			("Real Golf-01", 0, "1000", 0.86f), ("Park 2", 0, null, 0.44f), ("Park 3", 0, null, 0.82f), ("Park 2", 303.8f, null, 0.88f),
+			("Real Golf-01", 0, null, 0, 0.56f), ("Real Golf-01", 131.7f, "1000", 0, 0.9f), ("Park 3", 0, null, 0, 0.82f),
+			("Park 3", 36.2f, null, 0, 0.44f), ("Park 2", 0, null, 0, 0.68f), ("Park 2", -304.6f, null, 0, 0.88f),
+			("Real Golf-01", 0, null, 0.7f, 0.14f), ("Park 2", 0, null, 0, 0.44f), ("Park 3", 0, null, 0, 0.82f), ("Park 2", 303.8f, null, 0, 0.88f),
 		};
 		Play play = Play.Tournament();
 		for (int round = 1; round <= 10; round++)
 		{
-			var (scene, aim, loft, hold) = rounds[round - 1];
+			var (scene, aim, loft, first, hold) = rounds[round - 1];
 			Assert.Equal((round, scene), (Global.round, Application.loadedLevelName));
 			if (aim != 0) play.Do($"drag {400 - aim / 2} 600 {400 + aim / 2} 600 1");
 			if (loft != null) play.Do($"drag 120 1100 120 {loft} 0.5");
+			if (first != 0) play.Do($"hold {Hit} {first}").Until(() => Strokes(play, 1));
 			play.Game.Lines.Clear();
 			play.Do($"hold {Hit} {hold}").Until(() => play.Printed("Main Camera: play once holes"));
 			play.Do(Anywhere, Anywhere, "wait 0.1");

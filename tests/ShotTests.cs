@@ -56,6 +56,16 @@ public class ShotTests
 		Assert.Equal(280, Controller_3.hp);
 		Assert.True(play.Shows("texture dot (88, 1010"));
 		Assert.True(Apex("drag 120 1100 120 1160 0.5") > Apex("drag 120 1100 120 1000 0.5") + 20);
+
+		// On a tall screen the loft goes high enough for a shot of either swing club to land within a second;
+		// the ball still comes to rest.
+		foreach (bool iron in new[] { false, true })
+		{
+			play = new Play(null, 1080, 1920).Do("wait 5.1", "tap 270 1080", "tap 540 600", "wait 0.1");
+			if (iron) play.Do("tap 135 1275", "tap 405 765");
+			play.Do("drag 162 1650 162 1540 0.5", "hold 877 1635 0.2");
+			play.Until(() => Play.Ball.GetComponent<Rigidbody>().velocity.magnitude == 0 && Play.Ball.transform.position.z < 920, 10);
+		}
 	}
 
 	[Fact]
