@@ -703,9 +703,12 @@ public void OnGUI ()
 					w_variable = Mathf.Lerp(0,310,aam);
 					h_variable = Mathf.Lerp(0,100,aam);
 					Debug.Log("jeetny py adlagya hy ye wala ");
-					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
-					if(!ad_shown) GameObject.Find("admob").SendMessage("ShowInterstitial");
-					if(!ad_shown) GameObject.Find("admob").SendMessage("RequestInterstitial");
+					if(!ad_shown)
+					{
+						StartCoroutine(ShowAdWhenReady());
+						GameObject.Find("admob").SendMessage("ShowInterstitial");
+						GameObject.Find("admob").SendMessage("RequestInterstitial");
+					}
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), m2);
 				}
 				else if(popo==-1)

@@ -165,10 +165,11 @@ IEnumerator ShowAdWhenReady()
 	else if (ishelp)
 	{
 		if (!ad_shown)
-		GameObject.Find("admob").SendMessage("ShowInterstitial");
+		{
+			GameObject.Find("admob").SendMessage("ShowInterstitial");
 				
-		if (!ad_shown)
-		GameObject.Find("admob").SendMessage("RequestInterstitial");
+			GameObject.Find("admob").SendMessage("RequestInterstitial");
+		}
 		ad_shown=true;
 		GUI.DrawTexture(new Rect (0, 0, native_width, native_height), bg);
 		GUI.DrawTexture(new Rect (0, 0, native_width, native_height), help_bg);

@@ -84,16 +84,16 @@ public class RoundTests
 	}
 
 	[Theory]
-	[InlineData(1, "Real Golf-01", 0.32f, "texture m2")]
-	[InlineData(3, "Park 3", 0, "texture m2")]
-	[InlineData(5, "Park 2", 0.44f, "texture m3")]
-	public void ScoreMessageShowsEachOfItsAdsOnceWhileItStaysUp(int round, string scene, float second, string message)
+	[InlineData(1, "Real Golf-01", 0.2f, 0.32f, "texture m2")]
+	[InlineData(3, "Park 3", 0, 0.82f, "texture m2")]
+	[InlineData(5, "Park 2", 0.2f, 0.44f, "texture m3")]
+	public void ScoreMessageShowsEachOfItsAdsOnceWhileItStaysUp(int round, string scene, float first, float hold, string message)
 	{
 		Play play = Play.Round(round, scene);
 		play.Game.Lines.Clear();
-		if (second != 0) play.Do($"hold {Hit} 0.2").Until(() => play.Shows("label labelStyle \"1\" (7"), 40).Do($"hold {Hit} {second}");
-		else play.Do($"hold {Hit} 0.82");
-		play.Until(() => play.Printed("Main Camera: play once holes")).Do("wait 2");
+		// The strokes label stands at x 730 in Real Golf-01 and at x 760 in the parks.
+		if (first != 0) play.Do($"hold {Hit} {first}").Until(() => play.Shows("label labelStyle \"1\" (7"), 40);
+		play.Do($"hold {Hit} {hold}").Until(() => play.Printed("Main Camera: play once holes")).Do("wait 2");
 		Assert.True(play.Shows(message));
 		var ads = play.Game.Lines.Where(l => l.StartsWith("Unity Ads") || l.StartsWith("AdMob")).ToList();
 		Assert.Contains("Unity Ads: ad shown", ads);
