@@ -275,12 +275,12 @@ public class Controller : MonoBehaviour {
 		}
 		
 		if(Input.touchCount>0){
-			Touch lol = Input.GetTouch(0);
-			TouchPhase lal = Input.GetTouch(0).phase;
-			if(lal == TouchPhase.Began)
-				startPos = lol.position;
-			else if(lal == TouchPhase.Moved){
-				endPos = lol.position;
+			Touch touch = Input.GetTouch(0);
+			TouchPhase phase = Input.GetTouch(0).phase;
+			if(phase == TouchPhase.Began)
+				startPos = touch.position;
+			else if(phase == TouchPhase.Moved){
+				endPos = touch.position;
 				force = endPos - startPos;
 				if(!flik&&atom&&!hp_set&&!sotti){
 					samaan.transform.RotateAround(ball.transform.position,Vector3.up,force.x/4 * Time.deltaTime);
@@ -596,12 +596,12 @@ public void OnGUI ()
 				{
 					hp_set = true;
 					if(Input.touchCount>0){
-						Touch lol = Input.GetTouch(0);
-						TouchPhase lal = Input.GetTouch(0).phase;
-						if(lal == TouchPhase.Began)
-							startPos = lol.position;
-						else if(lal == TouchPhase.Moved){
-							endPos = lol.position;
+						Touch touch = Input.GetTouch(0);
+						TouchPhase phase = Input.GetTouch(0).phase;
+						if(phase == TouchPhase.Began)
+							startPos = touch.position;
+						else if(phase == TouchPhase.Moved){
+							endPos = touch.position;
 							hp = endPos.y;
 						}
 					}
