@@ -143,7 +143,7 @@ public class Controller : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		Heyzap.HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID", 0); 
+		Heyzap.HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID", Heyzap.HeyzapAds.FLAG_NO_OPTIONS); 
 		GameObject.Find("admob").SendMessage("RequestInterstitial");
 		Advertisement.Initialize ("YOUR_UNITY_ADS_GAME_ID",false);
 

@@ -234,7 +234,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
 
     public virtual void Start()
     {
-        Heyzap.HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID", 0);
+        Heyzap.HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID", Heyzap.HeyzapAds.FLAG_NO_OPTIONS);
         UnityEngine.GameObject.Find("admob").SendMessage("RequestInterstitial");
         UnityEngine.Advertisements.Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", false);
         stuck = wood;
