@@ -451,7 +451,7 @@ public void OnGUI ()
 		
 		if(isgp)
 		{
-			GUI.DrawTexture(new Rect(0,0,800,1280), dark);
+			GUI.DrawTexture(new Rect(0,0,native_width,native_height), dark);
 			GUI.DrawTexture(new Rect(native_width / 2 - gamepaused.width / 2, native_height / 2 - gamepaused.height / 2 - 60, gamepaused.width, gamepaused.height), gamepaused);
 			
 			if(GUI.Button (new Rect (80,630, 190, 60), string.Empty,menu))
@@ -619,7 +619,7 @@ public void OnGUI ()
 			 {
 			 	GUI.DrawTexture(new Rect(0,0,native_width,native_height), dark);
 				GUI.DrawTexture(new Rect(native_width / 2 - cc.width / 2, native_height / 2 - cc.height / 2, cc.width, cc.height), cc);
-				if(GUI.Button(new Rect(0f,0f,800,1280),string.Empty,scoreStyle)) 
+				if(GUI.Button(new Rect(0f,0f,native_width,native_height),string.Empty,scoreStyle)) 
 				{
 				
 				srait=true;
@@ -629,7 +629,7 @@ public void OnGUI ()
 			 
 			 if(sotti)
 			 {
-				 GUI.DrawTexture(new Rect(0,0, 800, 1280) ,ss );
+				 GUI.DrawTexture(new Rect(0,0, native_width, native_height) ,ss );
 				 
 				 if(GUI.Button (new Rect (0,0, 128, 128), string.Empty, back_btn)) sotti=false;
 				 if(GUI.Button (new Rect (10, 150, 680, 222), string.Empty, wood_btn))
@@ -796,7 +796,7 @@ public void OnGUI ()
 			 	
 			 	
 			 	  
-				if(GUI.Button(new Rect(0,0,800,1280),string.Empty, scoreStyle)) 
+				if(GUI.Button(new Rect(0,0,native_width,native_height),string.Empty, scoreStyle)) 
 				{
 					aam=0;
 					wf=false;
@@ -813,7 +813,7 @@ public void OnGUI ()
 				 else
 				 {
 			 		GUI.DrawTexture(new Rect(50,390, 700, 500), water_bank);
-			 		if(GUI.Button(new Rect(0,0,800,1280),string.Empty, scoreStyle)) 
+			 		if(GUI.Button(new Rect(0,0,native_width,native_height),string.Empty, scoreStyle)) 
 					{
 						pani_bank=false;
 						atime = 2;
@@ -832,7 +832,7 @@ public void OnGUI ()
 				 else
 				 {
 			 		GUI.DrawTexture(new Rect(50,390, 700, 500), oob);
-			 		if(GUI.Button(new Rect(0,0,800,1280),string.Empty, scoreStyle)) 
+			 		if(GUI.Button(new Rect(0,0,native_width,native_height),string.Empty, scoreStyle)) 
 					{
 						deewar_bank=false;
 						atime = 2;
@@ -851,7 +851,7 @@ public void OnGUI ()
 				 else
 				 {
 			 		GUI.DrawTexture(new Rect(50,390, 700, 500), sand_bunker);
-			 		if(GUI.Button(new Rect(0,0,800,1280),string.Empty, scoreStyle)) 
+			 		if(GUI.Button(new Rect(0,0,native_width,native_height),string.Empty, scoreStyle)) 
 					{
 						khappa=false;
 						rait=true;
@@ -866,7 +866,7 @@ public void OnGUI ()
 				GUI.DrawTexture(new Rect(0,140, 800, 1000), scard);
 				GUI.DrawTexture(new Rect(0,0, 800, 165), sboard);
 				
-				if(GUI.Button(new Rect(0,0,800,1280),string.Empty, scoreStyle)) 
+				if(GUI.Button(new Rect(0,0,native_width,native_height),string.Empty, scoreStyle)) 
 				{
 					if(Global.round==3)
 						Application.LoadLevel("Park 3");

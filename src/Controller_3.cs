@@ -563,7 +563,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
         UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(rx, ry, 1));
         if (isgp)
         {
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 800, 1280), dark);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, native_width, native_height), dark);
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(native_width / 2 - gamepaused.width / 2, native_height / 2 - gamepaused.height / 2 - 60, gamepaused.width, gamepaused.height), gamepaused);
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(90, 675, 136, 55), string.Empty, menu))
             {
@@ -765,7 +765,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
             {
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, native_width, native_height), dark);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(native_width / 2 - cc.width / 2, native_height / 2 - cc.height / 2, cc.width, cc.height), cc);
-                if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, 800, 1280), string.Empty, scoreStyle))
+                if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, native_width, native_height), string.Empty, scoreStyle))
                 {
                     rait = false;
                     srait = true;
@@ -773,7 +773,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
             }
             if (sotti)
             {
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 800, 1280), ss);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, native_width, native_height), ss);
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, 128, 128), string.Empty, back_btn))
                 {
                     sotti = false;
@@ -998,7 +998,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                     }
                 }
                 ad_shown = true;
-                if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, 800, 1280), string.Empty, scoreStyle))
+                if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, native_width, native_height), string.Empty, scoreStyle))
                 {
                     StartCoroutine(ShowAdWhenReady());
                     aam = 0;
@@ -1023,7 +1023,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                         StartCoroutine(ShowAdWhenReady());
                     }
                     UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(50, 390, 700, 500), water_bank);
-                    if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, 800, 1280), string.Empty, scoreStyle))
+                    if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, native_width, native_height), string.Empty, scoreStyle))
                     {
                         pani_bank = false;
                         atime = 2;
@@ -1042,7 +1042,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 else
                 {
                     UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(50, 390, 700, 500), oob);
-                    if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, 800, 1280), string.Empty, scoreStyle))
+                    if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, native_width, native_height), string.Empty, scoreStyle))
                     {
                         deewar_bank = false;
                         atime = 2;
@@ -1060,7 +1060,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 else
                 {
                     UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(50, 390, 700, 500), sand_bunker);
-                    if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, 800, 1280), string.Empty, scoreStyle))
+                    if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, native_width, native_height), string.Empty, scoreStyle))
                     {
                         khappa = false;
                         rait = true;
@@ -1073,7 +1073,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
             {
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(native_width / 2 - scard.width / 2, native_height / 2 - scard.height / 2, scard.width, scard.height), scard);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 800, 165), sboard);
-                if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, 800, 1280), string.Empty, scoreStyle))
+                if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, native_width, native_height), string.Empty, scoreStyle))
                 {
                     if (Global.round == 5 || Global.round == 10)
                     {

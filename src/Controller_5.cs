@@ -458,7 +458,7 @@ public class Controller_5 : MonoBehaviour
 		
 		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1)); 
 		if (isgo) {
-			GUI.DrawTexture (new Rect (0, 0, 800, 1280), dark);
+			GUI.DrawTexture (new Rect (0, 0, native_width, native_height), dark);
 			GUI.DrawTexture (new Rect ((native_width / 2 - congrats.width / 2), 50, congrats.width, congrats.height), congrats);
 			if (GUI.Button (new Rect (332, 1100, 136, 55), string.Empty, menu)) {
 
@@ -468,7 +468,7 @@ public class Controller_5 : MonoBehaviour
 				Application.LoadLevel ("main_menu");
 			}
 		} else if (isgp) {
-			GUI.DrawTexture (new Rect (0, 0, 800, 1280), dark);
+			GUI.DrawTexture (new Rect (0, 0, native_width, native_height), dark);
 			
 			GUI.DrawTexture (new Rect ((native_width / 2 - gamepaused.width / 2), (native_height / 2 - gamepaused.height / 2) - 60, gamepaused.width, gamepaused.height), gamepaused);
 			if (GUI.Button (new Rect (90, 675, 136, 55), string.Empty, menu)) {
@@ -614,13 +614,13 @@ public class Controller_5 : MonoBehaviour
 				GUI.DrawTexture (new Rect (0, 0, native_width, native_height), dark);
 				GUI.DrawTexture (new Rect ((native_width / 2) - (cc.width / 2), (native_height / 2) - (cc.height / 2), cc.width, cc.height), cc);
 				
-				if (GUI.Button (new Rect (0, 0, 800, 1280), string.Empty, scoreStyle)) {
+				if (GUI.Button (new Rect (0, 0, native_width, native_height), string.Empty, scoreStyle)) {
 					rait = false;
 					srait = true;
 				}
 			}
 			if (sotti == true) {
-				GUI.DrawTexture (new Rect (0, 0, 800, 1280), ss);
+				GUI.DrawTexture (new Rect (0, 0, native_width, native_height), ss);
 				if (GUI.Button (new Rect (0, 0, 128, 128), string.Empty, back_btn))
 					sotti = false;
 				if (GUI.Button (new Rect (10, 150, 680, 222), string.Empty, wood_btn)) {
@@ -758,7 +758,7 @@ public class Controller_5 : MonoBehaviour
 				}
 				ad_shown = true;
 				
-				if (GUI.Button (new Rect (0, 0, 800, 1280), string.Empty, scoreStyle)) {
+				if (GUI.Button (new Rect (0, 0, native_width, native_height), string.Empty, scoreStyle)) {
 					aam = 0;
 					wf = false;
 					scr = true;
@@ -770,7 +770,7 @@ public class Controller_5 : MonoBehaviour
 					atime -= Time.deltaTime / 2;
 				} else {
 					GUI.DrawTexture (new Rect (50, 390, 700, 500), water_bank);
-					if (GUI.Button (new Rect (0, 0, 800, 1280), string.Empty, scoreStyle)) {
+					if (GUI.Button (new Rect (0, 0, native_width, native_height), string.Empty, scoreStyle)) {
 						pani_bank = false;
 						atime = 2;
 						ball = (GameObject) Instantiate (ball_pre, ballpos, Quaternion.identity);
@@ -783,7 +783,7 @@ public class Controller_5 : MonoBehaviour
 					atime -= Time.deltaTime / 2;
 				} else {
 					GUI.DrawTexture (new Rect (50, 390, 700, 500), oob);
-					if (GUI.Button (new Rect (0, 0, 800, 1280), string.Empty, scoreStyle)) {
+					if (GUI.Button (new Rect (0, 0, native_width, native_height), string.Empty, scoreStyle)) {
 						deewar_bank = false;
 						atime = 2;
 						ball = (GameObject) Instantiate (ball_pre, ballpos, Quaternion.identity);
@@ -799,7 +799,7 @@ public class Controller_5 : MonoBehaviour
 					atime -= Time.deltaTime / 2;
 				} else {
 					GUI.DrawTexture (new Rect (50, 390, 700, 500), sand_bunker);
-					if (GUI.Button (new Rect (0, 0, 800, 1280), string.Empty, scoreStyle)) {
+					if (GUI.Button (new Rect (0, 0, native_width, native_height), string.Empty, scoreStyle)) {
 						khappa = false;
 						rait = true;
 						atime = 2;
@@ -813,7 +813,7 @@ public class Controller_5 : MonoBehaviour
 				GUI.DrawTexture (new Rect (((native_width / 2) - (scard.width / 2)), ((native_height / 2) - (scard.height / 2)), scard.width, scard.height), scard);
 				GUI.DrawTexture (new Rect (0, 0, 800, 165), sboard);
 				
-				if (GUI.Button (new Rect (0, 0, 800, 1280), string.Empty, scoreStyle)) {
+				if (GUI.Button (new Rect (0, 0, native_width, native_height), string.Empty, scoreStyle)) {
 					
 					if (Global.round == 11) {
 						Time.timeScale = 0.0f;

@@ -305,7 +305,7 @@ IEnumerator ShowAdWhenReady()
 		GUI.DrawTexture(new Rect (0, 0, native_width, native_height), bg);
 		GUI.DrawTexture(new Rect (0, 0, native_width, native_height), dark);
 		GUI.DrawTexture(new Rect (0, 0, native_width, native_height), sc1);
-		if (GUI.Button (new Rect (0, 0, 800, 1280), "", aiwen))
+		if (GUI.Button (new Rect (0, 0, native_width, native_height), "", aiwen))
 		{
 			// Mode 0 is the practice course, and it leaves Global.round unchanged.
 			Global.mode=0;
@@ -322,7 +322,7 @@ IEnumerator ShowAdWhenReady()
 		GUI.DrawTexture(new Rect (0, 0, native_width, native_height), bg);
 		GUI.DrawTexture(new Rect (0, 0, native_width, native_height), dark);
 		GUI.DrawTexture(new Rect (0, 0, native_width, native_height), sc2);
-		if (GUI.Button (new Rect (0, 0, 800, 1280), "", aiwen))
+		if (GUI.Button (new Rect (0, 0, native_width, native_height), "", aiwen))
 		{
 			// The tournament sets mode 1 and restarts at round 1, which the clubs use to pick a
 			// controller.
