@@ -80,7 +80,7 @@ public class Controller : MonoBehaviour {
 	int shots=0;
 	int distance=0;
 	int tscore;
-	int popo;
+	int to_par;
 	
 	public GUIStyle wood;
 	public GUIStyle iron;
@@ -240,7 +240,7 @@ public class Controller : MonoBehaviour {
 		if(golf_ball.hole)
 		{
 			golf_ball.hole = false;
-			popo = shots-4;
+			to_par = shots-4;
 			wf = true;
 			ad_shown = false;
 			
@@ -688,7 +688,7 @@ public void OnGUI ()
 			 
 			 if(wf)
 			 {
-				if(popo==-3)
+				if(to_par==-3)
 			 	{
 					aam +=  Time.deltaTime/2;
 					w_variable = Mathf.Lerp(0,560,aam);
@@ -697,7 +697,7 @@ public void OnGUI ()
 					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), m3);
 				 }
-			 	else if(popo==-2)
+			 	else if(to_par==-2)
 			 	{
 					aam +=  Time.deltaTime/2;
 					w_variable = Mathf.Lerp(0,310,aam);
@@ -711,7 +711,7 @@ public void OnGUI ()
 					}
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), m2);
 				}
-				else if(popo==-1)
+				else if(to_par==-1)
 			 	{
 					aam +=  Time.deltaTime/2;
 					w_variable = Mathf.Lerp(0,310,aam);
@@ -720,7 +720,7 @@ public void OnGUI ()
 					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), m1);
 				}
-				else if(popo==0)
+				else if(to_par==0)
 			 	{
 					aam +=  Time.deltaTime/2;
 					w_variable = Mathf.Lerp(0,220,aam);
@@ -729,7 +729,7 @@ public void OnGUI ()
 					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), ze);
 				}
-				else if(popo==1)
+				else if(to_par==1)
 			 	{
 					aam +=  Time.deltaTime/2;
 					w_variable = Mathf.Lerp(0,240,aam);
@@ -738,7 +738,7 @@ public void OnGUI ()
 					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p1);
 				}
-				else if(popo==2)
+				else if(to_par==2)
 			 	{
 					aam +=  Time.deltaTime/2;
 					w_variable = Mathf.Lerp(0,660,aam);
@@ -747,7 +747,7 @@ public void OnGUI ()
 					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p2);
 				}
-				else if(popo==3)
+				else if(to_par==3)
 			 	{
 					aam +=  Time.deltaTime/2;
 					w_variable = Mathf.Lerp(0,600,aam);
@@ -756,7 +756,7 @@ public void OnGUI ()
 					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p3);
 				}
-				else if(popo==4)
+				else if(to_par==4)
 			 	{
 					aam +=  Time.deltaTime/2;
 					w_variable = Mathf.Lerp(0,112,aam);
@@ -765,7 +765,7 @@ public void OnGUI ()
 					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p4);
 				}
-				else if(popo==5)
+				else if(to_par==5)
 			 	{
 					aam +=  Time.deltaTime/2;
 					w_variable = Mathf.Lerp(0,112,aam);
@@ -774,7 +774,7 @@ public void OnGUI ()
 					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p5);
 				}
-				else if(popo==6)
+				else if(to_par==6)
 			 	{
 					aam +=  Time.deltaTime/2;
 					w_variable = Mathf.Lerp(0,112,aam);
@@ -783,7 +783,7 @@ public void OnGUI ()
 					if(!ad_shown) StartCoroutine(ShowAdWhenReady());
 					GUI.DrawTexture(new Rect(400-w_variable/2,640-h_variable/2,w_variable,h_variable), p6);
 				}
-				else if(popo==7)
+				else if(to_par==7)
 			 	{
 					aam +=  Time.deltaTime/2;
 					w_variable = Mathf.Lerp(0,112,aam);

@@ -116,7 +116,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
 
     private int tscore;
 
-    private int popo;
+    private int to_par;
 
     public UnityEngine.GUIStyle wood;
 
@@ -335,7 +335,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
         if (golf_ball.hole)
         {
             golf_ball.hole = false;
-            popo = shots - 3;
+            to_par = shots - 3;
             wf = true;
             ad_shown = false;
             if (UnityEngine.PlayerPrefs.GetInt("sound") == 0)
@@ -846,7 +846,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
             }
             if (wf)
             {
-                if (popo == -3)
+                if (to_par == -3)
                 {
                     if (!ad_shown)
                     {
@@ -859,7 +859,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 }
                 else
                 {
-                    if (popo == -2)
+                    if (to_par == -2)
                     {
                         if (!ad_shown)
                         {
@@ -872,7 +872,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                        if (popo == -1)
+                        if (to_par == -1)
                         {
                             if (!ad_shown)
                             {
@@ -885,7 +885,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                         }
                         else
                         {
-                            if (popo == 0)
+                            if (to_par == 0)
                             {
                                 if (!ad_shown)
                                 {
@@ -898,7 +898,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                             }
                             else
                             {
-                                if (popo == 1)
+                                if (to_par == 1)
                                 {
                                     if (!ad_shown)
                                     {
@@ -911,7 +911,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (popo == 2)
+                                    if (to_par == 2)
                                     {
                                         if (!ad_shown)
                                         {
@@ -924,7 +924,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                                     }
                                     else
                                     {
-                                        if (popo == 3)
+                                        if (to_par == 3)
                                         {
                                             if (!ad_shown)
                                             {
@@ -937,7 +937,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                                         }
                                         else
                                         {
-                                            if (popo == 4)
+                                            if (to_par == 4)
                                             {
                                                 if (!ad_shown)
                                                 {
@@ -950,7 +950,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                                             }
                                             else
                                             {
-                                                if (popo == 5)
+                                                if (to_par == 5)
                                                 {
                                                     if (!ad_shown)
                                                     {
@@ -963,7 +963,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                                                 }
                                                 else
                                                 {
-                                                    if (popo == 6)
+                                                    if (to_par == 6)
                                                     {
                                                         if (!ad_shown)
                                                         {
@@ -976,7 +976,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                                                     }
                                                     else
                                                     {
-                                                        if (popo == 7)
+                                                        if (to_par == 7)
                                                         {
                                                             if (!ad_shown)
                                                             {

@@ -69,7 +69,7 @@ public class Controller_5 : MonoBehaviour
 	private int shots;
 	private int distance;
 	private int tscore;
-	private int popo;
+	private int to_par;
 	public GUIStyle wood;
 	public GUIStyle iron;
 	public GUIStyle putter;
@@ -239,7 +239,7 @@ public class Controller_5 : MonoBehaviour
 			Application.LoadLevel (Application.loadedLevelName);
 		} else {
 			golf_ball.hole = false;
-			popo = shots - 5;
+			to_par = shots - 5;
 			wf = true;
 			ad_shown = false;
 
@@ -670,21 +670,21 @@ public class Controller_5 : MonoBehaviour
 			}
 			// Popo percentage
 			if (wf == true) {
-				if (popo == -3) {
+				if (to_par == -3) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 560, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), m3);
 					if (!ad_shown)
 						StartCoroutine (ShowAdWhenReady ());
-				} else if (popo == -2) {
+				} else if (to_par == -2) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 310, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), m2);
 					if (!ad_shown)
 						StartCoroutine (ShowAdWhenReady ());
-				} else if (popo == -1) {
+				} else if (to_par == -1) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 310, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
@@ -695,7 +695,7 @@ public class Controller_5 : MonoBehaviour
 				
 				// Zero
 				
-				else if (popo == 0) {
+				else if (to_par == 0) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 220, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
@@ -706,49 +706,49 @@ public class Controller_5 : MonoBehaviour
 				
 				// Popo starts
 				
-				else if (popo == 1) {
+				else if (to_par == 1) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 240, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p1);
 					if (!ad_shown)
 						StartCoroutine (ShowAdWhenReady ());
-				} else if (popo == 2) {
+				} else if (to_par == 2) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 660, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p2);
 					if (!ad_shown)
 						StartCoroutine (ShowAdWhenReady ());
-				} else if (popo == 3) {
+				} else if (to_par == 3) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 600, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p3);
 					if (!ad_shown)
 						StartCoroutine (ShowAdWhenReady ());
-				} else if (popo == 4) {
+				} else if (to_par == 4) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 112, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p4);
 					if (!ad_shown)
 						StartCoroutine (ShowAdWhenReady ());
-				} else if (popo == 5) {
+				} else if (to_par == 5) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 112, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p5);
 					if (!ad_shown)
 						StartCoroutine (ShowAdWhenReady ());
-				} else if (popo == 6) {
+				} else if (to_par == 6) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 112, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
 					GUI.DrawTexture (new Rect ((400 - w_variable / 2), 640 - (h_variable / 2), w_variable, h_variable), p6);
 					if (!ad_shown)
 						StartCoroutine (ShowAdWhenReady ());
-				} else if (popo == 7) {
+				} else if (to_par == 7) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 112, aam);
 					h_variable = Mathf.Lerp (0, 100, aam);
