@@ -65,7 +65,7 @@ public class Controller : MonoBehaviour {
 	
 	float native_width = 800;
 	float native_height = 1280;
-	float mango=0;
+	float power_time=0;
 	[System.NonSerialized]
 	public static float variable=0;
 	float anim_time=0;
@@ -382,7 +382,7 @@ public class Controller : MonoBehaviour {
 				distance/=2;
 			}
 			variable=0;
-			mango=0;
+			power_time=0;
 			inc_dec=0;
 			flik = false;
 			wf=false;
@@ -428,7 +428,7 @@ public class Controller : MonoBehaviour {
 				distance/=2;
 			}
 			variable=0;
-			mango=0;
+			power_time=0;
 			inc_dec=0;
 			flik = false;
 		}
@@ -533,8 +533,8 @@ public void OnGUI ()
 					
 	            	if(inc_dec%2==0)
 					{
-						mango+= Time.deltaTime;
-						variable = Mathf.Lerp(0,5,mango);
+						power_time+= Time.deltaTime;
+						variable = Mathf.Lerp(0,5,power_time);
 						
 						if(Global.sotti==0){
 							samaan.transform.GetChild(Global.sotti).transform.RotateAround(samaan.transform.GetChild(Global.sotti).transform.position, Camera.main.transform.TransformDirection(Vector3.right), 4);
@@ -551,15 +551,15 @@ public void OnGUI ()
 						
 						if(variable==5)
 						{
-							mango=0;
+							power_time=0;
 							inc_dec++;
 						}
 					}
 					
 					else
 					{
-						mango+= Time.deltaTime;
-						variable = Mathf.Lerp(5,0,mango);
+						power_time+= Time.deltaTime;
+						variable = Mathf.Lerp(5,0,power_time);
 						
 						if(Global.sotti==0){
 							samaan.transform.GetChild(Global.sotti).transform.RotateAround(samaan.transform.GetChild(Global.sotti).transform.position, Camera.main.transform.TransformDirection(Vector3.left), 4);
@@ -576,7 +576,7 @@ public void OnGUI ()
 						
 						if(variable==0)
 						{
-							mango=0;
+							power_time=0;
 							inc_dec++;
 						}
 					}
@@ -585,7 +585,7 @@ public void OnGUI ()
 				else if(Event.current.type == EventType.MouseUp && !atom)
 				{
 					atom = true;
-					mango = 0;
+					power_time = 0;
 					inc_dec=0;
 					if(!flik)
 					action();

@@ -90,7 +90,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
 
     private float native_height;
 
-    private float mango;
+    private float power_time;
 
     [System.NonSerialized]
     public static float variable;
@@ -484,7 +484,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 }
             }
             variable = 0;
-            mango = 0;
+            power_time = 0;
             inc_dec = 0;
             flik = false;
             wf = false;
@@ -530,7 +530,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 }
             }
             variable = 0;
-            mango = 0;
+            power_time = 0;
             inc_dec = 0;
             flik = false;
         }
@@ -646,8 +646,8 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                     atom = false;
                     if (inc_dec % 2 == 0)
                     {
-                        mango += UnityEngine.Time.deltaTime;
-                        variable = UnityEngine.Mathf.Lerp(0, 5, mango);
+                        power_time += UnityEngine.Time.deltaTime;
+                        variable = UnityEngine.Mathf.Lerp(0, 5, power_time);
                         if (Global.sotti == 0)
                         {
                             samaan.transform.GetChild(Global.sotti).transform.RotateAround(samaan.transform.GetChild(Global.sotti).transform.position, UnityEngine.Camera.main.transform.TransformDirection(UnityEngine.Vector3.right), 4);
@@ -675,14 +675,14 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                         }
                         if (variable == 5)
                         {
-                            mango = 0;
+                            power_time = 0;
                             ++inc_dec;
                         }
                     }
                     else
                     {
-                        mango += UnityEngine.Time.deltaTime;
-                        variable = UnityEngine.Mathf.Lerp(5, 0, mango);
+                        power_time += UnityEngine.Time.deltaTime;
+                        variable = UnityEngine.Mathf.Lerp(5, 0, power_time);
                         if (Global.sotti == 0)
                         {
                             samaan.transform.GetChild(Global.sotti).transform.RotateAround(samaan.transform.GetChild(Global.sotti).transform.position, UnityEngine.Camera.main.transform.TransformDirection(UnityEngine.Vector3.left), 4);
@@ -710,7 +710,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                         }
                         if (variable == 0)
                         {
-                            mango = 0;
+                            power_time = 0;
                             ++inc_dec;
                         }
                     }
@@ -721,7 +721,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                     if (UnityEngine.Event.current.type == UnityEngine.EventType.Repaint && !atom)
                     {
                         atom = true;
-                        mango = 0;
+                        power_time = 0;
                         inc_dec = 0;
                         if (!flik)
                         {

@@ -55,7 +55,7 @@ public class Controller_5 : MonoBehaviour
 	private bool deewar_bank;
 	private float native_width;
 	private float native_height;
-	private float mango;
+	private float power_time;
 	[System.NonSerialized]
 	public static float variable;
 	private float anim_time;
@@ -387,7 +387,7 @@ public class Controller_5 : MonoBehaviour
 			}
 			
 			variable = 0;
-			mango = 0;
+			power_time = 0;
 			inc_dec = 0;
 			flik = false;
 			wf = false;
@@ -435,7 +435,7 @@ public class Controller_5 : MonoBehaviour
 			}
 			
 			variable = 0;
-			mango = 0;
+			power_time = 0;
 			inc_dec = 0;
 			flik = false;
 		}
@@ -543,8 +543,8 @@ public class Controller_5 : MonoBehaviour
 					atom = false;
 					if (inc_dec % 2 == 0) {
 					
-						mango += Time.deltaTime;
-						variable = Mathf.Lerp (0, 5, mango);
+						power_time += Time.deltaTime;
+						variable = Mathf.Lerp (0, 5, power_time);
 					
 						if (Global.sotti == 0) {
 							samaan.transform.GetChild (Global.sotti).transform.RotateAround (samaan.transform.GetChild (Global.sotti).transform.position, Camera.main.transform.TransformDirection (Vector3.right), 4);
@@ -557,12 +557,12 @@ public class Controller_5 : MonoBehaviour
 						}
 
 						if (variable == 5) { 
-							mango = 0; 
+							power_time = 0; 
 							inc_dec++; 
 						}
 					} else {
-						mango += Time.deltaTime;
-						variable = Mathf.Lerp (5, 0, mango);
+						power_time += Time.deltaTime;
+						variable = Mathf.Lerp (5, 0, power_time);
 						if (Global.sotti == 0) {
 							samaan.transform.GetChild (Global.sotti).transform.RotateAround (samaan.transform.GetChild (Global.sotti).transform.position, Camera.main.transform.TransformDirection (Vector3.left), 4);
 						} else if (Global.sotti == 1) {
@@ -574,7 +574,7 @@ public class Controller_5 : MonoBehaviour
 						}
 
 						if (variable == 0) { 
-							mango = 0; 
+							power_time = 0; 
 							inc_dec++; 
 						}
 					}
@@ -582,7 +582,7 @@ public class Controller_5 : MonoBehaviour
 				} else if (Event.current.type == EventType.Repaint && atom == false) {
 					
 					atom = true;
-					mango = 0;
+					power_time = 0;
 					inc_dec = 0;
 					if (flik == false)
 						action ();

@@ -20,20 +20,20 @@ public class SmoothFollow : MonoBehaviour
 	
 	public float rotationDamping = 3.0f;
 	
-	private float mango;
+	private float zoom_progress;
 	
 	void LateUpdate ()
 	{
-		// Each frame mango grows by deltaTime/3, so distance goes from 150 to 50 over 3 s, and is
+		// Each frame zoom_progress grows by deltaTime/3, so distance goes from 150 to 50 over 3 s, and is
 		// 100 after 1.5 s. Lerp clamps t, so the distance reaches exactly 50, and then the zoom
 		// resets.
 		if (golf_ball.thapa)
 		{
-			mango += ((Time.deltaTime)/3);
-			distance = Mathf.Lerp(150, 50, mango);
+			zoom_progress += ((Time.deltaTime)/3);
+			distance = Mathf.Lerp(150, 50, zoom_progress);
 			if (distance == 50)
 			{
-				mango = 0;
+				zoom_progress = 0;
 				golf_ball.thapa = false;
 			}
 		}
