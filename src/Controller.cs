@@ -231,9 +231,9 @@ public class Controller : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		if(golf_ball.sss)
+		if(golf_ball.stopped)
 		{
-			golf_ball.sss = false;
+			golf_ball.stopped = false;
 			StartCoroutine(regen());
 		}
 		

@@ -327,9 +327,9 @@ public class Controller_3 : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        if (golf_ball.sss)
+        if (golf_ball.stopped)
         {
-            golf_ball.sss = false;
+            golf_ball.stopped = false;
             StartCoroutine(regen());
         }
         if (golf_ball.hole)

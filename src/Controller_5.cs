@@ -224,8 +224,8 @@ public class Controller_5 : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		if (golf_ball.sss == true) {
-			golf_ball.sss = false;
+		if (golf_ball.stopped == true) {
+			golf_ball.stopped = false;
 			StartCoroutine (regen ());
 		}
 		if (golf_ball.hole == true)

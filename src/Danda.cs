@@ -3,7 +3,7 @@
  * Controller, Controller_3 and Controller_5 so one swing can hit only once. When no srait flag is
  * set, it pushes the ball along the main camera's forward with a force picked by Global.round. It
  * then aims the look-at camera at the ball and, 1.5 s later, sets the follow camera to the ball at
- * distance 150. The static stap tells golf_ball that a shot is in flight.
+ * distance 150. The static struck tells golf_ball that the ball has been hit.
  */
 using UnityEngine;
 using System.Collections;
@@ -17,7 +17,7 @@ public class Danda : MonoBehaviour
 	
 	private Vector3 dir;
 	
-	public static bool stap;
+	public static bool struck;
 	
 	private float power;
 	
@@ -25,7 +25,7 @@ public class Danda : MonoBehaviour
 	
 	void Start ()
 	{
-		stap=false;
+		struck=false;
 	}
 	
 	void Update ()
@@ -44,7 +44,7 @@ public class Danda : MonoBehaviour
 			Controller.shot=false;
 			Controller_3.shot=false;
 			Controller_5.shot=false;
-			stap=true;
+			struck=true;
 			
 			if (!Controller.srait && !Controller_3.srait && !Controller_5.srait )
 			{

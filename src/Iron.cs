@@ -15,7 +15,7 @@ public class Iron : MonoBehaviour
 	
 	private Vector3 dir;
 	
-	public static bool stap;
+	public static bool struck;
 	
 	private float power;
 	
@@ -23,7 +23,7 @@ public class Iron : MonoBehaviour
 	
 	void Start ()
 	{
-		stap=false;
+		struck=false;
 	}
 	
 	void Update ()
@@ -38,7 +38,7 @@ public class Iron : MonoBehaviour
 			Controller.shot=false;
 			Controller_3.shot=false;
 			Controller_5.shot=false;
-			stap=true;
+			struck=true;
 			
 			if (!Controller.srait && !Controller_3.srait && !Controller_5.srait )
 			{

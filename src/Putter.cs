@@ -14,7 +14,7 @@ public class Putter : MonoBehaviour
 	
 	private Vector3 dir;
 	
-	public static bool stap;
+	public static bool struck;
 	
 	private float power;
 	
@@ -22,7 +22,7 @@ public class Putter : MonoBehaviour
 
 	void Start ()
 	{
-		stap=false;
+		struck=false;
 	}
 	
 	void Update ()
@@ -67,7 +67,7 @@ public class Putter : MonoBehaviour
 				SmoothLookAt.target=ball.transform;
 			}
 			
-			stap=true;
+			struck=true;
 		}
 	}
 }

@@ -13,7 +13,7 @@ public class Sand: MonoBehaviour
 	
 	private Vector3 dir;
 	
-	public static bool stap;
+	public static bool struck;
 	
 	private float power;
 	
@@ -21,7 +21,7 @@ public class Sand: MonoBehaviour
 	
 	void Start ()
 	{
-		stap=false;
+		struck=false;
 	}
 	
 	void Update ()
@@ -72,7 +72,7 @@ public class Sand: MonoBehaviour
 			
 			Debug.Log(power);
 			SmoothLookAt.target=ball.transform;
-			stap=true;
+			struck=true;
 		}
 	}
 }

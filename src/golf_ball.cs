@@ -1,19 +1,19 @@
 /*
- * Tracks the ball from the stroke to its rest using its own private flags and the club stap flags.
- * A set stap starts a 1 s timer in Update. When the timer ends, or when the ball first touches
- * terrain, drag is raised and amb arms the stop check. Once speed falls below 1, the ball is
- * frozen with gravity off and sss is set. Triggers for water, bunker and cup set their own flags
- * and controller flags, and clear stap. While the ball is in the cup or water, the stop check is
- * not applied.
+ * Tracks the ball from the stroke to its rest using its own private flags and the club struck
+ * flags. A set struck starts a 1 s timer in Update. When the timer ends, or when the ball first
+ * touches terrain, drag is raised and stop_armed arms the stop check. Once speed falls below 1, the
+ * ball is frozen with gravity off and stopped is set. Triggers for water, bunker and cup set their
+ * own flags and controller flags, and clear struck. While the ball is in the cup or water, the stop
+ * check is not applied.
  */
 using UnityEngine;
 
 [System.Serializable]
 public class golf_ball : MonoBehaviour
 {
-	public static bool sss = false;
-	private bool amb=false;
-	private bool xit=false;
+	public static bool stopped = false;
+	private bool stop_armed=false;
+	private bool left_ground=false;
 	private bool pan=false;
 	private bool dhlan=false;
 	public static bool thapa = false;
@@ -25,9 +25,9 @@ public class golf_ball : MonoBehaviour
 	{
 		GetComponent<Rigidbody>().useGravity=false;
 		hole=false;
-		sss=false;
-		amb=false;
-		xit=false;
+		stopped=false;
+		stop_armed=false;
+		left_ground=false;
 		rem_time=1;
 		thapa = false;
 	}
@@ -35,40 +35,40 @@ public class golf_ball : MonoBehaviour
 	void Update ()
 	{
 	
-	// The stop check runs only after a landing or the timer has armed amb. It never runs while the
-	// ball is in the cup (hole) or in water (pan).
-	if ((GetComponent<Rigidbody>().velocity.magnitude<1) && amb==true && hole==false && pan==false)
+	// The stop check runs only after a landing or the timer has set stop_armed. It never runs while
+	// the ball is in the cup (hole) or in water (pan).
+	if ((GetComponent<Rigidbody>().velocity.magnitude<1) && stop_armed==true && hole==false && pan==false)
 	{
 		GetComponent<Rigidbody>().velocity = Vector3.zero;	
 		GetComponent<Rigidbody>().angularVelocity= Vector3.zero;
 		GetComponent<Rigidbody>().useGravity=false;
-		sss=true;
-		amb=false;
-		xit=false;
+		stopped=true;
+		stop_armed=false;
+		left_ground=false;
 		rem_time=1;
 	}
 	
 	
-	// The dangling else belongs to the timer check, so rem_time counts down only while some stap
+	// The dangling else belongs to the timer check, so rem_time counts down only while some struck
 	// is set.
-	if (Danda.stap || Putter.stap || Iron.stap || Sand.stap)
+	if (Danda.struck || Putter.struck || Iron.struck || Sand.struck)
 	if (rem_time<=0)
 	{
-		// Once the ball has left the terrain (xit), the timer does not arm the stop; the next
+		// Once the ball has left the terrain (left_ground), the timer does not arm the stop; the next
 		// terrain contact in OnCollisionEnter does.
-		if (xit==false)
-		if (Danda.stap || Putter.stap || Iron.stap || Sand.stap)
+		if (left_ground==false)
+		if (Danda.struck || Putter.struck || Iron.struck || Sand.struck)
 		if (hole==false && pan==false)
 		{
 			GetComponent<Rigidbody>().drag=0.5f;
 			GetComponent<Rigidbody>().angularDrag=5;
 			
-			Danda.stap=false;
-			Putter.stap=false;
-			Iron.stap=false;
-			Sand.stap=false;
+			Danda.struck=false;
+			Putter.struck=false;
+			Iron.struck=false;
+			Sand.struck=false;
 			rem_time=1;
-			amb=true;
+			stop_armed=true;
 		}
 	}
 	else
@@ -79,7 +79,7 @@ public class golf_ball : MonoBehaviour
 	{
 		if (collision.gameObject.name=="Terrain")
 		{
-			if (Danda.stap || Putter.stap || Iron.stap || Sand.stap)
+			if (Danda.struck || Putter.struck || Iron.struck || Sand.struck)
 			{
 				// The terrain landing is ignored in water, and while dhlan marks bunker contact.
 				// thapa starts the camera zoom-in in SmoothFollow.
@@ -88,11 +88,11 @@ public class golf_ball : MonoBehaviour
 					GetComponent<Rigidbody>().drag=0.5f;
 					GetComponent<Rigidbody>().angularDrag=5;
 					
-					Danda.stap=false;
-					Putter.stap=false;
-					Iron.stap=false;
-					Sand.stap=false;
-					amb=true;
+					Danda.struck=false;
+					Putter.struck=false;
+					Iron.struck=false;
+					Sand.struck=false;
+					stop_armed=true;
 					thapa=true;
 					
 					Controller.srait=false;
@@ -122,10 +122,10 @@ public class golf_ball : MonoBehaviour
 			Controller_3.paani=true;
 			Controller_5.paani=true;
 			
-			Danda.stap=false;
-			Putter.stap=false;
-			Iron.stap=false;
-			Sand.stap=false;
+			Danda.struck=false;
+			Putter.struck=false;
+			Iron.struck=false;
+			Sand.struck=false;
 		}
 		if (other.gameObject.name=="khappa")
 		{
@@ -139,10 +139,10 @@ public class golf_ball : MonoBehaviour
 				Controller_3.bunker=true;
 				Controller_5.bunker=true;
 				
-				Danda.stap=false;
-				Putter.stap=false;
-				Iron.stap=false;
-				Sand.stap=false;
+				Danda.struck=false;
+				Putter.struck=false;
+				Iron.struck=false;
+				Sand.struck=false;
 				GetComponent<Rigidbody>().velocity = Vector3.zero;	
 				GetComponent<Rigidbody>().angularVelocity= Vector3.zero;
 			}
@@ -150,23 +150,23 @@ public class golf_ball : MonoBehaviour
 		if (other.gameObject.name=="circle plane")
 		{
 			hole=true;
-			Danda.stap=false;
-			Putter.stap=false;
-			Iron.stap=false;
-			Sand.stap=false;
+			Danda.struck=false;
+			Putter.struck=false;
+			Iron.struck=false;
+			Sand.struck=false;
 		}
 	}
 
 	void OnCollisionExit (Collision collision)
 	{
 		// Leaving any collider clears dhlan and all srait flags; only leaving the terrain sets
-		// xit.
+		// left_ground.
 		dhlan=false;
 		Controller.srait=false;
 		Controller_3.srait=false;
 		Controller_5.srait=false;
 		
 		if (collision.gameObject.name=="Terrain")
-			xit=true;
+			left_ground=true;
 	}
 }
