@@ -35,7 +35,7 @@ public class Controller : MonoBehaviour {
 	public GameObject hole3;
 	GameObject st;
 	
-	bool atom = true;
+	bool hit_released = true;
 	bool flik = false;
 	bool for_anim = false;
 	
@@ -155,7 +155,7 @@ public class Controller : MonoBehaviour {
 		shots = 0;
 		shot = false;
 		variable=0;
-		atom = true;
+		hit_released = true;
 		paani = false;
 		atime=2;
 		rait=false;
@@ -282,7 +282,7 @@ public class Controller : MonoBehaviour {
 			else if(phase == TouchPhase.Moved){
 				endPos = touch.position;
 				force = endPos - startPos;
-				if(!flik&&atom&&!hp_set&&!sotti){
+				if(!flik&&hit_released&&!hp_set&&!sotti){
 					samaan.transform.RotateAround(ball.transform.position,Vector3.up,force.x/4 * Time.deltaTime);
 				}
 			}
@@ -290,7 +290,7 @@ public class Controller : MonoBehaviour {
 		}
 		if(Application.isEditor){
 			if(Input.GetMouseButton(0)){
-				if(!flik&&atom&&!hp_set&&!sotti){
+				if(!flik&&hit_released&&!hp_set&&!sotti){
 					samaan.transform.RotateAround(ball.transform.position,Vector3.up,20 * Time.deltaTime);
 				}
 			}
@@ -529,7 +529,7 @@ public void OnGUI ()
 				GUI.DrawTexture(new Rect(720,280, 70, 720), pb_bg);
 				if (GUI.RepeatButton(new Rect(560,1000,180,180 ),string.Empty,hit_btn ) && !flik&&!rait) {
 					 
-					atom = false;
+					hit_released = false;
 					
 	            	if(inc_dec%2==0)
 					{
@@ -582,9 +582,9 @@ public void OnGUI ()
 					}
 					GUI.DrawTexture(new Rect(783, 920,-50,-(114*variable)), pb);
 				}
-				else if(Event.current.type == EventType.MouseUp && !atom)
+				else if(Event.current.type == EventType.MouseUp && !hit_released)
 				{
-					atom = true;
+					hit_released = true;
 					power_time = 0;
 					inc_dec=0;
 					if(!flik)

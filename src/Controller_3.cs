@@ -43,7 +43,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
 
     private UnityEngine.GameObject st;
 
-    private bool atom;
+    private bool hit_released;
 
     [System.NonSerialized]
     public static bool shot;
@@ -244,7 +244,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
         shots = 0;
         shot = false;
         variable = 0;
-        atom = true;
+        hit_released = true;
         paani = false;
         atime = 2;
         rait = false;
@@ -375,14 +375,14 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 case UnityEngine.TouchPhase.Moved:
                     endPos = t.position;
                     force = endPos - startPos;
-                    if (!flik && atom && !hp_set && !sotti)
+                    if (!flik && hit_released && !hp_set && !sotti)
                     {
                         samaan.transform.RotateAround(ball.transform.position, UnityEngine.Vector3.up, force.x / 4 * UnityEngine.Time.deltaTime);
                     }
                     break;
             }
         }
-        if (UnityEngine.Application.isEditor && UnityEngine.Input.GetMouseButton(0) && !flik && atom && !hp_set && !sotti)
+        if (UnityEngine.Application.isEditor && UnityEngine.Input.GetMouseButton(0) && !flik && hit_released && !hp_set && !sotti)
         {
             samaan.transform.RotateAround(ball.transform.position, UnityEngine.Vector3.up, 20 * UnityEngine.Time.deltaTime);
         }
@@ -643,7 +643,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(720, 280, 70, 720), pb_bg);
                 if (UnityEngine.GUI.RepeatButton(new UnityEngine.Rect(600, 980, 180, 180), string.Empty, hit_btn) && !flik && !rait)
                 {
-                    atom = false;
+                    hit_released = false;
                     if (inc_dec % 2 == 0)
                     {
                         power_time += UnityEngine.Time.deltaTime;
@@ -718,9 +718,9 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 }
                 else
                 {
-                    if (UnityEngine.Event.current.type == UnityEngine.EventType.Repaint && !atom)
+                    if (UnityEngine.Event.current.type == UnityEngine.EventType.Repaint && !hit_released)
                     {
-                        atom = true;
+                        hit_released = true;
                         power_time = 0;
                         inc_dec = 0;
                         if (!flik)

@@ -27,7 +27,7 @@ public class Controller_5 : MonoBehaviour
 	public GameObject hole2;
 	public GameObject hole3;
 	private GameObject st;
-	private bool atom;
+	private bool hit_released;
 	[System.NonSerialized]
 	public static bool shot;
 	private bool flik;
@@ -144,7 +144,7 @@ public class Controller_5 : MonoBehaviour
 		shots = 0;
 		shot = false;
 		variable = 0;
-		atom = true;
+		hit_released = true;
 		paani = false;
 		atime = 2;
 		rait = false;
@@ -276,7 +276,7 @@ public class Controller_5 : MonoBehaviour
 				endPos = touch.position;
 				force = endPos - startPos;
 				
-				if (flik == false && atom == true && hp_set == false && sotti == false) {
+				if (flik == false && hit_released == true && hp_set == false && sotti == false) {
 					samaan.transform.RotateAround (ball.transform.position, Vector3.up, (force.x / 4) * Time.deltaTime);
 				}
 				break;
@@ -285,7 +285,7 @@ public class Controller_5 : MonoBehaviour
 		
 		if (Application.isEditor) {
 			if (Input.GetMouseButton (0)) {
-				if (flik == false && atom == true && hp_set == false && sotti == false) {
+				if (flik == false && hit_released == true && hp_set == false && sotti == false) {
 					samaan.transform.RotateAround (ball.transform.position, Vector3.up, (20.0f) * Time.deltaTime);	
 				}
 			}
@@ -540,7 +540,7 @@ public class Controller_5 : MonoBehaviour
 				GUI.DrawTexture (new Rect (720, 280, 70, 720), pb_bg);
 			
 				if (GUI.RepeatButton (new Rect (600, 980, 180, 180), string.Empty, hit_btn) && flik == false && rait == false) {
-					atom = false;
+					hit_released = false;
 					if (inc_dec % 2 == 0) {
 					
 						power_time += Time.deltaTime;
@@ -579,9 +579,9 @@ public class Controller_5 : MonoBehaviour
 						}
 					}
 					GUI.DrawTexture (new Rect (783, 920, -50, -114.0f * variable), pb);
-				} else if (Event.current.type == EventType.Repaint && atom == false) {
+				} else if (Event.current.type == EventType.Repaint && hit_released == false) {
 					
-					atom = true;
+					hit_released = true;
 					power_time = 0;
 					inc_dec = 0;
 					if (flik == false)
