@@ -389,7 +389,7 @@ public class Controller : MonoBehaviour {
 		}
 	}
 	
-	void regenwow()
+	void regen_now()
 	{
 		hp = 200;
 		
@@ -818,7 +818,7 @@ public void OnGUI ()
 						pani_bank=false;
 						atime = 2;
 						ball = (GameObject)Instantiate(ball_pre, ballpos , Quaternion.identity);
-						regenwow();
+						regen_now();
 				 	}
 				 }
 			 }
@@ -837,7 +837,7 @@ public void OnGUI ()
 						deewar_bank=false;
 						atime = 2;
 						ball = (GameObject)Instantiate(ball_pre, ballpos , Quaternion.identity);
-						regenwow();
+						regen_now();
 				 	}
 				 }
 			 }
@@ -856,7 +856,7 @@ public void OnGUI ()
 						khappa=false;
 						rait=true;
 						atime = 2;
-						regenwow();
+						regen_now();
 				 	}
 				 }
 			 }
@@ -900,7 +900,7 @@ public void OnGUI ()
 					samaan.transform.GetChild(3).gameObject.SetActive(false);
 					samaan.transform.GetChild(4).gameObject.SetActive(false);
 					ball = (GameObject)Instantiate(ball_pre, Global.ball_posv[Global.round-1] , Quaternion.identity);
-					regenwow();
+					regen_now();
 					}
 				}
 				

@@ -491,7 +491,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
         }
     }
 
-    private void regenwow()
+    private void regen_now()
     {
         hp = 200;
         if (shots > 9)
@@ -1028,7 +1028,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                         pani_bank = false;
                         atime = 2;
                         ball = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ball_pre, ballpos, UnityEngine.Quaternion.identity);
-                        regenwow();
+                        regen_now();
                     }
                 }
                 ad_shown = true;
@@ -1047,7 +1047,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                         deewar_bank = false;
                         atime = 2;
                         ball = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ball_pre, ballpos, UnityEngine.Quaternion.identity);
-                        regenwow();
+                        regen_now();
                     }
                 }
             }
@@ -1065,7 +1065,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                         khappa = false;
                         rait = true;
                         atime = 2;
-                        regenwow();
+                        regen_now();
                     }
                 }
             }
@@ -1112,7 +1112,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                         samaan.transform.GetChild(3).gameObject.SetActive(false);
                         samaan.transform.GetChild(4).gameObject.SetActive(false);
                         ball = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ball_pre, Global.ball_posv[Global.round - 1], UnityEngine.Quaternion.identity);
-                        regenwow();
+                        regen_now();
                     }
                 }
                 UnityEngine.GUI.Label(new UnityEngine.Rect(350, 255, 100, 50), Global.stokes[0].ToString(), scoreStyle);

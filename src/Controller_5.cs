@@ -394,7 +394,7 @@ public class Controller_5 : MonoBehaviour
 		}
 	}
 
-	private void regenwow()
+	private void regen_now()
 	{
 		hp = 200;
 
@@ -774,7 +774,7 @@ public class Controller_5 : MonoBehaviour
 						pani_bank = false;
 						atime = 2;
 						ball = (GameObject) Instantiate (ball_pre, ballpos, Quaternion.identity);
-						regenwow ();
+						regen_now ();
 					}
 				}
 			}
@@ -787,7 +787,7 @@ public class Controller_5 : MonoBehaviour
 						deewar_bank = false;
 						atime = 2;
 						ball = (GameObject) Instantiate (ball_pre, ballpos, Quaternion.identity);
-						regenwow ();
+						regen_now ();
 					}
 				}
 			}
@@ -803,7 +803,7 @@ public class Controller_5 : MonoBehaviour
 						khappa = false;
 						rait = true;
 						atime = 2;
-						regenwow ();
+						regen_now ();
 					}
 				}
 			}
@@ -846,7 +846,7 @@ public class Controller_5 : MonoBehaviour
 						samaan.transform.GetChild (3).gameObject.SetActive (false);
 						samaan.transform.GetChild (4).gameObject.SetActive (false);
 						ball = (GameObject) Instantiate (ball_pre, Global.ball_posv [Global.round - 1], Quaternion.identity);
-						regenwow ();
+						regen_now ();
 					}
 				}
 				
