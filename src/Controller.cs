@@ -46,7 +46,7 @@ public class Controller : MonoBehaviour {
 	[System.NonSerialized]
 	public static bool bunker =false;
 	
-	bool wf=false;
+	bool score_message=false;
 	bool ad_shown=false;
 	bool hp_set=false;
 	bool scr=false;
@@ -241,7 +241,7 @@ public class Controller : MonoBehaviour {
 		{
 			golf_ball.hole = false;
 			to_par = shots-4;
-			wf = true;
+			score_message = true;
 			ad_shown = false;
 			
 			if(PlayerPrefs.GetInt("sound")==0)
@@ -385,7 +385,7 @@ public class Controller : MonoBehaviour {
 			power_time=0;
 			inc_dec=0;
 			flik = false;
-			wf=false;
+			score_message=false;
 		}
 	}
 	
@@ -686,7 +686,7 @@ public void OnGUI ()
 				 else if(Global.sotti==4) GUI.DrawTexture(new Rect(170 , 890, 96, 85 ), tick);
 			 }
 			 
-			 if(wf)
+			 if(score_message)
 			 {
 				if(to_par==-3)
 			 	{
@@ -799,7 +799,7 @@ public void OnGUI ()
 				if(GUI.Button(new Rect(0,0,native_width,native_height),string.Empty, scoreStyle)) 
 				{
 					aam=0;
-					wf=false;
+					score_message=false;
 					scr = true;
 				}
 			 }

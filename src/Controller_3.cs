@@ -58,7 +58,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
     [System.NonSerialized]
     public static bool bunker;
 
-    private bool wf;
+    private bool score_message;
     private bool ad_shown;
 
     private bool hp_set;
@@ -336,7 +336,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
         {
             golf_ball.hole = false;
             to_par = shots - 3;
-            wf = true;
+            score_message = true;
             ad_shown = false;
             if (UnityEngine.PlayerPrefs.GetInt("sound") == 0)
             {
@@ -487,7 +487,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
             power_time = 0;
             inc_dec = 0;
             flik = false;
-            wf = false;
+            score_message = false;
         }
     }
 
@@ -844,7 +844,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                     }
                 }
             }
-            if (wf)
+            if (score_message)
             {
                 if (to_par == -3)
                 {
@@ -1002,7 +1002,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 {
                     StartCoroutine(ShowAdWhenReady());
                     aam = 0;
-                    wf = false;
+                    score_message = false;
                     scr = true;
                 }
             }

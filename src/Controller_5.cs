@@ -36,7 +36,7 @@ public class Controller_5 : MonoBehaviour
 	public static bool paani;
 	[System.NonSerialized]
 	public static bool bunker;
-	private bool wf;
+	private bool score_message;
 	private bool ad_shown;
 	private bool hp_set;
 	private bool scr;
@@ -240,7 +240,7 @@ public class Controller_5 : MonoBehaviour
 		} else {
 			golf_ball.hole = false;
 			to_par = shots - 5;
-			wf = true;
+			score_message = true;
 			ad_shown = false;
 
 			if(PlayerPrefs.GetInt("sound") == 0)
@@ -390,7 +390,7 @@ public class Controller_5 : MonoBehaviour
 			power_time = 0;
 			inc_dec = 0;
 			flik = false;
-			wf = false;
+			score_message = false;
 		}
 	}
 
@@ -669,7 +669,7 @@ public class Controller_5 : MonoBehaviour
 					GUI.DrawTexture (new Rect (170, 890, 96, 85), tick);
 			}
 			// Popo percentage
-			if (wf == true) {
+			if (score_message == true) {
 				if (to_par == -3) {
 					aam += Time.deltaTime / 2;
 					w_variable = Mathf.Lerp (0, 560, aam);
@@ -760,7 +760,7 @@ public class Controller_5 : MonoBehaviour
 				
 				if (GUI.Button (new Rect (0, 0, native_width, native_height), string.Empty, scoreStyle)) {
 					aam = 0;
-					wf = false;
+					score_message = false;
 					scr = true;
 				}
 			}
