@@ -1,7 +1,7 @@
 /*
  * Drives the start screen through OnGUI on a fixed 800x1280 canvas. Exactly one of issplash,
  * ishelp, isplay and isquit picks the panel, while scr1 and scr2 draw full-screen overlays above
- * it. Start may show the splash; udfstart then waits 5 s, starts music and switches to the play
+ * it. Start may show the splash; end_splash then waits 5 s, starts music and switches to the play
  * panel. Escape and the buttons move between panels. Sound and music are PlayerPrefs ints in which
  * 0 means on. Tapping an overlay sets Global.mode, and Global.round for the tournament, and then
  * loads that scene.
@@ -55,7 +55,7 @@ private bool issplash;
 private bool kala;
 private bool scr1;
 private bool scr2;
-private bool loding;
+private bool loading;
 private bool ad_shown;
 
 public AudioClip bg_music;
@@ -82,10 +82,10 @@ void Start ()
 		isquit=false;
 	}
 	
-	StartCoroutine(udfstart());
+	StartCoroutine(end_splash());
 }
 
-IEnumerator udfstart ()
+IEnumerator end_splash ()
 {
 	// The 5 s wait applies only in the splash case. Otherwise the play panel and the music start
 	// at once.
@@ -292,7 +292,7 @@ IEnumerator ShowAdWhenReady()
 	
 	// The loading screen is drawn after the panels, so it covers them once an overlay has started
 	// a scene load.
-	if (loding)
+	if (loading)
 	{
 		GUI.DrawTexture(new Rect (0, 0, native_width, native_height), bg);
 		GUI.DrawTexture(new Rect (0, 0, native_width, native_height), dark);
@@ -309,7 +309,7 @@ IEnumerator ShowAdWhenReady()
 		{
 			// Mode 0 is the practice course, and it leaves Global.round unchanged.
 			Global.mode=0;
-			loding=true;
+			loading=true;
 			scr1=false;
 			GameObject.Find("admob").SendMessage("ShowInterstitial");
 			
@@ -328,7 +328,7 @@ IEnumerator ShowAdWhenReady()
 			// controller.
 			Global.mode=1;
 			Global.round=1;
-			loding=true;
+			loading=true;
 			scr2=false;
 			Advertisement.Show();
 			Application.LoadLevel("Real Golf-01");
