@@ -538,7 +538,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
 
     private void rchange()
     {
-        Global.stokes[Global.round - 1] = shots;
+        Global.strokes[Global.round - 1] = shots;
         Global.score[Global.round - 1] = shots - 3;
         aam = 0;
         shots = 0;
@@ -1115,7 +1115,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                         regen_now();
                     }
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 255, 100, 50), Global.stokes[0].ToString(), scoreStyle);
+                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 255, 100, 50), Global.strokes[0].ToString(), scoreStyle);
                 UnityEngine.GUI.Label(new UnityEngine.Rect(505, 255, 100, 50), Global.hole[0].ToString(), scoreStyle);
                 if (Global.score[0] > 0)
                 {
@@ -1125,7 +1125,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 {
                     UnityEngine.GUI.Label(new UnityEngine.Rect(670, 255, 100, 50), Global.score[0].ToString(), scoreStyle);
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 335, 100, 50), Global.stokes[1].ToString(), scoreStyle);
+                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 335, 100, 50), Global.strokes[1].ToString(), scoreStyle);
                 UnityEngine.GUI.Label(new UnityEngine.Rect(505, 335, 100, 50), Global.hole[1].ToString(), scoreStyle);
                 if (Global.score[1] > 0)
                 {
@@ -1135,7 +1135,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 {
                     UnityEngine.GUI.Label(new UnityEngine.Rect(670, 335, 100, 50), Global.score[1].ToString(), scoreStyle);
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 415, 100, 50), Global.stokes[2].ToString(), scoreStyle);
+                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 415, 100, 50), Global.strokes[2].ToString(), scoreStyle);
                 UnityEngine.GUI.Label(new UnityEngine.Rect(505, 415, 100, 50), Global.hole[2].ToString(), scoreStyle);
                 if (Global.score[2] > 0)
                 {
@@ -1145,7 +1145,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 {
                     UnityEngine.GUI.Label(new UnityEngine.Rect(670, 415, 100, 50), Global.score[2].ToString(), scoreStyle);
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 495, 100, 50), Global.stokes[3].ToString(), scoreStyle);
+                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 495, 100, 50), Global.strokes[3].ToString(), scoreStyle);
                 UnityEngine.GUI.Label(new UnityEngine.Rect(505, 495, 100, 50), Global.hole[3].ToString(), scoreStyle);
                 if (Global.score[3] > 0)
                 {
@@ -1155,7 +1155,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 {
                     UnityEngine.GUI.Label(new UnityEngine.Rect(670, 495, 100, 50), Global.score[3].ToString(), scoreStyle);
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 575, 100, 50), Global.stokes[4].ToString(), scoreStyle);
+                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 575, 100, 50), Global.strokes[4].ToString(), scoreStyle);
                 UnityEngine.GUI.Label(new UnityEngine.Rect(505, 575, 100, 50), Global.hole[4].ToString(), scoreStyle);
                 if (Global.score[4] > 0)
                 {
@@ -1165,7 +1165,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 {
                     UnityEngine.GUI.Label(new UnityEngine.Rect(670, 575, 100, 50), Global.score[4].ToString(), scoreStyle);
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 660, 100, 50), Global.stokes[5].ToString(), scoreStyle);
+                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 660, 100, 50), Global.strokes[5].ToString(), scoreStyle);
                 UnityEngine.GUI.Label(new UnityEngine.Rect(505, 660, 100, 50), Global.hole[5].ToString(), scoreStyle);
                 if (Global.score[5] > 0)
                 {
@@ -1175,7 +1175,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 {
                     UnityEngine.GUI.Label(new UnityEngine.Rect(670, 660, 100, 50), Global.score[5].ToString(), scoreStyle);
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 740, 100, 50), Global.stokes[6].ToString(), scoreStyle);
+                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 740, 100, 50), Global.strokes[6].ToString(), scoreStyle);
                 UnityEngine.GUI.Label(new UnityEngine.Rect(505, 740, 100, 50), Global.hole[6].ToString(), scoreStyle);
                 if (Global.score[6] > 0)
                 {
@@ -1185,7 +1185,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 {
                     UnityEngine.GUI.Label(new UnityEngine.Rect(670, 740, 100, 50), Global.score[6].ToString(), scoreStyle);
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 820, 100, 50), Global.stokes[7].ToString(), scoreStyle);
+                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 820, 100, 50), Global.strokes[7].ToString(), scoreStyle);
                 UnityEngine.GUI.Label(new UnityEngine.Rect(505, 820, 100, 50), Global.hole[7].ToString(), scoreStyle);
                 if (Global.score[7] > 0)
                 {
@@ -1195,7 +1195,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 {
                     UnityEngine.GUI.Label(new UnityEngine.Rect(670, 820, 100, 50), Global.score[7].ToString(), scoreStyle);
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 905, 100, 50), Global.stokes[8].ToString(), scoreStyle);
+                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 905, 100, 50), Global.strokes[8].ToString(), scoreStyle);
                 UnityEngine.GUI.Label(new UnityEngine.Rect(505, 905, 100, 50), Global.hole[8].ToString(), scoreStyle);
                 if (Global.score[8] > 0)
                 {
@@ -1205,7 +1205,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 {
                     UnityEngine.GUI.Label(new UnityEngine.Rect(670, 900, 100, 50), Global.score[8].ToString(), scoreStyle);
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 980, 100, 50), Global.stokes[9].ToString(), scoreStyle);
+                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 980, 100, 50), Global.strokes[9].ToString(), scoreStyle);
                 UnityEngine.GUI.Label(new UnityEngine.Rect(505, 980, 100, 50), Global.hole[9].ToString(), scoreStyle);
                 if (Global.score[9] > 0)
                 {
@@ -1215,7 +1215,7 @@ public class Controller_3 : UnityEngine.MonoBehaviour
                 {
                     UnityEngine.GUI.Label(new UnityEngine.Rect(670, 980, 100, 50), Global.score[9].ToString(), scoreStyle);
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 1065, 100, 50), (Global.stokes[9] + Global.stokes[8] + Global.stokes[7] + Global.stokes[6] + Global.stokes[5] + Global.stokes[4] + Global.stokes[3] + Global.stokes[2] + Global.stokes[1] + Global.stokes[0]).ToString(), scoreStyle);
+                UnityEngine.GUI.Label(new UnityEngine.Rect(350, 1065, 100, 50), (Global.strokes[9] + Global.strokes[8] + Global.strokes[7] + Global.strokes[6] + Global.strokes[5] + Global.strokes[4] + Global.strokes[3] + Global.strokes[2] + Global.strokes[1] + Global.strokes[0]).ToString(), scoreStyle);
                 UnityEngine.GUI.Label(new UnityEngine.Rect(505, 1065, 100, 50), (Global.hole[9] + Global.hole[8] + Global.hole[7] + Global.hole[6] + Global.hole[5] + Global.hole[4] + Global.hole[3] + Global.hole[2] + Global.hole[1] + Global.hole[0]).ToString(), scoreStyle);
                 tscore = Global.score[9] + Global.score[8] + Global.score[7] + Global.score[6] + Global.score[5] + Global.score[4] + Global.score[3] + Global.score[2] + Global.score[1] + Global.score[0];
                 if (tscore > 0)
