@@ -668,7 +668,7 @@ public class Controller_5 : MonoBehaviour
 				else if (Global.sotti == 4)
 					GUI.DrawTexture (new Rect (170, 890, 96, 85), tick);
 			}
-			// Popo percentage
+			// The score message for to_par
 			if (score_message == true) {
 				if (to_par == -3) {
 					aam += Time.deltaTime / 2;
@@ -704,7 +704,7 @@ public class Controller_5 : MonoBehaviour
 						StartCoroutine (ShowAdWhenReady ());
 				}
 				
-				// Popo starts
+				// Over par
 				
 				else if (to_par == 1) {
 					aam += Time.deltaTime / 2;
