@@ -24,9 +24,9 @@ public class SmoothFollow : MonoBehaviour
 	
 	void LateUpdate ()
 	{
-		// Each frame zoom_progress grows by deltaTime/3, so distance goes from 150 to 50 over 3 s, and is
-		// 100 after 1.5 s. Lerp clamps t, so the distance reaches exactly 50, and then the zoom
-		// resets.
+		// Each frame zoom_progress grows by deltaTime/3, so distance goes from 150 to 50 over 3 s,
+		// and is 100 after 1.5 s. Lerp clamps t, so the distance reaches exactly 50, and then the
+		// zoom resets.
 		if (golf_ball.thapa)
 		{
 			zoom_progress += ((Time.deltaTime)/3);

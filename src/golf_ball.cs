@@ -54,8 +54,8 @@ public class golf_ball : MonoBehaviour
 	if (Danda.struck || Putter.struck || Iron.struck || Sand.struck)
 	if (rem_time<=0)
 	{
-		// Once the ball has left the terrain (left_ground), the timer does not arm the stop; the next
-		// terrain contact in OnCollisionEnter does.
+		// Once the ball has left the terrain (left_ground), the timer does not arm the stop; the
+		// next terrain contact in OnCollisionEnter does.
 		if (left_ground==false)
 		if (Danda.struck || Putter.struck || Iron.struck || Sand.struck)
 		if (hole==false && pan==false)
